@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Scrabble.Bricks;
+
+namespace App
+{
+	public sealed partial class ResultsForm : Form
+	{
+		public ResultsForm()
+		{
+			this.InitializeComponent();
+			this.listView.ListViewItemSorter = this.comparer;
+		}
+
+		public ResultsForm(List<CellInfo> solutions)
+		{
+			// Replaces the field initializer's comparer with a new one for column 1, the score
+			// column.
+			this.comparer = new ListViewItemComparer(1);
+			this.InitializeComponent();
+			int num = 0;
+			foreach (CellInfo solution in solutions)
+			{
+				ListViewItem listViewItem = new ListViewItem(solution.GetWord());
+				// Row score is the word score plus ScoreSum. For example, 12 plus 5 shows 17.
+				int num2 = solution.GetScore() + solution.ScoreSum();
+				// The total sums every row. Rows of 17 and 9 give 26, and an empty list leaves 0.
+				num += num2;
+				ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems.Add(num2.ToString());
+				// The CellInfo is kept on the row so it can be recovered from a selected item.
+				listViewItem.Tag = solution;
+				this.listView.Items.Add(listViewItem);
+			}
+			// A width of -2 autosizes the column to fit the wider of header and contents.
+			this.listView.Columns[1].Width = -2;
+			this.listView.Sort();
+			TextFilters.Apply(this.listView);
+			this.statusLabelTotal.Text = num.ToString();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private MouseEventHandler mouseHandler;
+
+		private IContainer components;
+
+		private ListView listView;
+
+		private ColumnHeader columnWord;
+
+		private ColumnHeader columnScore;
+
+		private StatusStrip statusStrip;
+
+		private ToolStripStatusLabel statusLabelCaption;
+
+		private ToolStripStatusLabel statusLabelTotal;
+
+		private readonly ListViewItemComparer comparer = new ListViewItemComparer(1);
+	}
+}

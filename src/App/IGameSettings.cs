@@ -1,0 +1,15 @@
+using System.Collections;
+using Scrabble.Bricks.Enums;
+
+namespace App
+{
+    public interface IGameSettings
+    {
+        /// <summary>
+        /// Untyped table, so callers must cast its keys and values.
+        /// </summary>
+        Hashtable GetOptionTable();
+
+        GamePatterns GetGamePatterns();
+    }
+}

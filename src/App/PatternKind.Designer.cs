@@ -1,0 +1,8 @@
+namespace App
+{
+    public enum PatternKind
+    {
+        Standard = 0,
+        Special
+    }
+}
