@@ -17,6 +17,7 @@ using System.Xml;
 using System.Xml.Linq;
 using WeifenLuo.WinFormsUI.Docking;
 using Scrabble.Bricks.Enums;
+using Scrabble.Properties;
 using Timer = System.Windows.Forms.Timer;
 
 [assembly: AssemblyVersion("1.2.5.0")]
@@ -93,7 +94,7 @@ namespace App
 			// relies on.
 			this.InitializeDocking();
 			EventHandler handler = new EventHandler(this.OnLanguageChanged);
-			Localizer.AddLanguageChangedHandler(handler);
+			Localizer.LanguageChanged += handler;
 		}
 
 		/// <summary>
@@ -109,7 +110,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			FormDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private IContainer components;
@@ -185,7 +186,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			FormDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private IContainer components;
@@ -251,6 +252,15 @@ namespace App
 		}
 
 		internal static readonly byte[] Data;
+
+		/// <summary>
+		/// Stands for a string of the original build's encoded table. This build decodes nothing:
+		/// it answers the id itself as invariant text, distinct and non-null for every id.
+		/// </summary>
+		internal static string Lookup(int id)
+		{
+			return id.ToString(CultureInfo.InvariantCulture);
+		}
 	}
 
 	public sealed partial class HelpForm : Form
@@ -309,7 +319,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			FormDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private string title;
@@ -347,6 +357,22 @@ namespace App
 		private static int lowestValue;
 
 		private static int highestValue;
+
+		/// <summary>
+		/// The whole stream as bytes, or null where the stream is missing.
+		/// </summary>
+		internal static byte[] ReadAll(Stream stream)
+		{
+			if (stream == null)
+			{
+				return null;
+			}
+			using (MemoryStream memory = new MemoryStream())
+			{
+				stream.CopyTo(memory);
+				return memory.ToArray();
+			}
+		}
 	}
 
 	public sealed class TabControlEx : TabControl
@@ -363,7 +389,7 @@ namespace App
 					return;
 				}
 			}
-			BaseWndProcInvoker.Invoke(this, ref m);
+			base.WndProc(ref m);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -375,7 +401,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			ControlDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private IContainer components;
@@ -435,6 +461,22 @@ namespace App
 		private static readonly List<LetterTile> tiles;
 
 		private static readonly Hashtable letterValues;
+
+		internal static List<LetterTile> Tiles
+		{
+			get
+			{
+				return tiles;
+			}
+		}
+
+		internal static Hashtable LetterValues
+		{
+			get
+			{
+				return letterValues;
+			}
+		}
 
 		private static readonly Hashtable premiumSquares;
 	}
@@ -565,6 +607,16 @@ namespace App
 		}
 
 		private readonly Hashtable premiumSquares;
+
+		public Hashtable GetOptionTable()
+		{
+			return premiumSquares;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.WordsSmith;
+		}
 	}
 
 	/// <summary>
@@ -592,6 +644,16 @@ namespace App
 		}
 
 		private readonly Hashtable premiumSquares;
+
+		public Hashtable GetOptionTable()
+		{
+			return premiumSquares;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.WordWise;
+		}
 	}
 
 	public sealed partial class WordListForm : Form
@@ -605,12 +667,12 @@ namespace App
 			GameLanguage language = (GameLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(GameLanguage).TypeHandle), GameLanguageSource.GetLanguage(SettingsSource.GetSettings()));
 			// The path combines the data directory with the word list file name for the saved game
 			// language.
-			this.wordListPath = FilePathBuilder.Build(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(language));
+			this.wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(language));
 			// The list is read once here, and the field is readonly. Reacting to a later language
 			// change is left to OnLanguageChanged.
 			this.words = Localizer.ReadWordList(this.wordListPath);
 			EventHandler handler = new EventHandler(this.OnLanguageChanged);
-			Localizer.AddLanguageChangedHandler(handler);
+			Localizer.LanguageChanged += handler;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -622,7 +684,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			FormDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private IContainer components;
@@ -711,7 +773,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			FormDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private EventHandler eventHandler;
@@ -739,7 +801,7 @@ namespace App
 					ComponentDisposer.Dispose(components);
 				}
 			}
-			FormDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private EventHandler eventHandler;

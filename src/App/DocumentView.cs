@@ -418,19 +418,19 @@ namespace App
 			// state must not be null, because GetLanguage and GetPattern are called on it below.
 			this.gameState = state;
 			this.boardLayout = new BoardLayout(state);
-			this.lblLanguage.Text = Convert.ToString(state.GetLanguage());
+			this.lblLanguage.Text = Convert.ToString(state.Language);
 			// The label is sized to the measured pixel width of its text in its own font, so a
 			// longer language name widens it.
 			Size size = TextRenderer.MeasureText(this.lblLanguage.Text, this.lblLanguage.Font);
 			this.lblLanguage.Width = size.Width;
 			// This shows the pattern's enum name, while the combo below selects by its numeric
 			// value.
-			this.lblPattern.Text = state.GetPattern().ToString();
+			this.lblPattern.Text = state.Patterns.ToString();
 			foreach (string value in Enum.GetNames(typeof(GamePatterns)))
 				this.cbxPatterns.Items.Add(value);
 			// The index equals the enum value only while GamePatterns runs 0, 1, 2… in order and
 			// the combo held no items before this loop.
-			this.cbxPatterns.SelectedIndex = Convert.ToInt32(state.GetPattern());
+			this.cbxPatterns.SelectedIndex = Convert.ToInt32(state.Patterns);
 			Control.CheckForIllegalCrossThreadCalls = false;
 			// -2 sizes the column to its header text, or makes a last column fill the remaining
 			// width. Columns[4] needs at least five columns, else ArgumentOutOfRangeException.

@@ -1,4 +1,5 @@
 using System.Collections;
+using Scrabble.Bricks.Enums;
 using System.Collections.Generic;
 
 namespace App
@@ -107,6 +108,16 @@ namespace App
             // Hashtable enumeration does not follow insertion order, so the order of the calls
             // above means nothing to readers of the table.
             values = consonants;
+        }
+
+        public Hashtable GetOptionTable()
+        {
+            return values;
+        }
+
+        public GamePatterns GetGamePatterns()
+        {
+            return GamePatterns.Turkish;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections;
+using Scrabble.Bricks.Enums;
 
 namespace App
 {
@@ -80,6 +81,16 @@ namespace App
             // The finished table is stored once, and readonly keeps the reference fixed for the
             // life of the instance.
             values = consonants;
+        }
+
+        public Hashtable GetOptionTable()
+        {
+            return values;
+        }
+
+        public GamePatterns GetGamePatterns()
+        {
+            return GamePatterns.AlphaJax;
         }
     }
 }

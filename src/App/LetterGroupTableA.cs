@@ -1,4 +1,5 @@
 using System.Collections;
+using Scrabble.Bricks.Enums;
 
 namespace App
 {
@@ -67,6 +68,16 @@ namespace App
 			// Readonly fixes the reference after construction, but the Hashtable itself can still
 			// be modified.
 			this.levels = hashtable;
+		}
+
+		public Hashtable GetOptionTable()
+		{
+			return this.levels;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.AngryWords;
 		}
 	}
 }

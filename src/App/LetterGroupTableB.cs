@@ -1,4 +1,5 @@
 using System.Collections;
+using Scrabble.Bricks.Enums;
 
 namespace App
 {
@@ -74,6 +75,16 @@ namespace App
 			hashtable.Add(EmbeddedData.Lookup(4235), ScoreLevel.Highest);
 			// Only the reference is readonly. The table contents stay mutable.
 			this.levels = hashtable;
+		}
+
+		public Hashtable GetOptionTable()
+		{
+			return this.levels;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.DroidWords;
 		}
 	}
 }

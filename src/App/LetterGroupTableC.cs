@@ -1,4 +1,5 @@
 using System.Collections;
+using Scrabble.Bricks.Enums;
 
 namespace App
 {
@@ -57,6 +58,16 @@ namespace App
 			hashtable.Add(EmbeddedData.Lookup(5119), ScoreLevel.Low);
 			hashtable.Add(EmbeddedData.Lookup(5130), ScoreLevel.Low);
 			this.levels = hashtable;
+		}
+
+		public Hashtable GetOptionTable()
+		{
+			return this.levels;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.Lexulous;
 		}
 	}
 }

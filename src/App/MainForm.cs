@@ -5,6 +5,7 @@ using System.Media;
 using System.Windows.Forms;
 using Scrabble.Bricks;
 using Scrabble.Bricks.Enums;
+using Scrabble.Properties;
 
 namespace App
 {
@@ -34,10 +35,10 @@ namespace App
 			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
 			// The word list file follows the saved game language, not whatever the combo box shows
 			// later.
-			this.wordListPath = FilePathBuilder.Combine(DataDirectoryProvider.GetPath(), Localizer.Translate(language));
+			this.wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(language));
 			// The words are loaded before LoadSettings runs, so they are already in place while
 			// the settings are applied.
-			this.words = Localizer.LoadWords(this.wordListPath);
+			this.words = Localizer.ReadWordList(this.wordListPath);
 			this.LoadSettings();
 		}
 

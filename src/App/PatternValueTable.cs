@@ -1,4 +1,5 @@
 using System.Collections;
+using Scrabble.Bricks.Enums;
 
 namespace App
 {
@@ -79,6 +80,16 @@ namespace App
             // Hashtable does not keep insertion order, so the grouping by level above only aids
             // reading.
             values = chars;
+        }
+
+        public Hashtable GetOptionTable()
+        {
+            return values;
+        }
+
+        public GamePatterns GetGamePatterns()
+        {
+            return GamePatterns.Standart;
         }
     }
 }

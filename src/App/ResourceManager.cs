@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Scrabble.Bricks.Enums;
 
 namespace App
 {
@@ -71,6 +72,16 @@ namespace App
 			HashtableWriter.AddEntry(table, EmbeddedData.Lookup(7405), ScoreLevel.TripleWord);
 			bonusSquares = table;
 		}
+
+		public Hashtable GetOptionTable()
+		{
+			return bonusSquares;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.Literati;
+		}
 	}
 
 	public sealed partial class LoadingPanel : Panel
@@ -99,10 +110,10 @@ namespace App
 			InitializeLabels();
 			progress = 0;
 			// These calls follow InitializeComponent, which creates the controls they receive.
-			DockRegistrar.Register(DockManagerProvider.GetFor(this), titleLabel);
-			DockRegistrar.Register(DockManagerProvider.GetFor(this), messageLabel);
-			DockRegistrar.Register(DockManagerProvider.GetFor(this), progressBar);
-			DockRegistrar.Register(DockManagerProvider.GetFor(this), cancelButton);
+			DockRegistrar.Add(DockManagerProvider.GetControls(this), titleLabel);
+			DockRegistrar.Add(DockManagerProvider.GetControls(this), messageLabel);
+			DockRegistrar.Add(DockManagerProvider.GetControls(this), progressBar);
+			DockRegistrar.Add(DockManagerProvider.GetControls(this), cancelButton);
 			LocationSetter.SetLocation(cancelButton, new Point(223, 1));
 			ButtonConfigurator.Configure(cancelButton);
 			SetProgress(0);
@@ -110,8 +121,8 @@ namespace App
 			// panel 300 and picture 100 give 150 - 50 = 100. Top is half the height left beside
 			// the title plus half the picture height; for example, panel 120, title 20 and picture
 			// 40 give 50 + 20 = 70. Integer division drops odd halves.
-			int left = WidthReader.GetPanelWidth(this) / 2 - WidthReader.GetPictureWidth(pictureBox) / 2;
-			int top = (HeightReader.GetPanelHeight(this) - HeightReader.GetControlHeight(titleLabel)) / 2 + HeightReader.GetControlHeight(pictureBox) / 2;
+			int left = WidthReader.GetPanelWidth(this) / 2 - WidthReader.GetPanelWidth(pictureBox) / 2;
+			int top = (HeightReader.GetControlHeight(this) - HeightReader.GetControlHeight(titleLabel)) / 2 + HeightReader.GetControlHeight(pictureBox) / 2;
 			LocationSetter.SetLocation(progressBar, new Point(left, top));
 			// The timer is started last, after progress and layout are set.
 			TimerStarter.Start(timer);
@@ -124,7 +135,7 @@ namespace App
 		protected override void Dispose(bool disposing)
 		{
 			TimerDisposer.Release(timer);
-			PanelDisposer.Dispose(this, disposing);
+			base.Dispose(disposing);
 		}
 	}
 
@@ -180,6 +191,65 @@ namespace App
 			}
 		}
 
+		public TableLayoutPanelCellPosition Position
+		{
+			get
+			{
+				return position;
+			}
+			set
+			{
+				position = value;
+			}
+		}
+
+		public PatternKind Kind
+		{
+			get
+			{
+				return kind;
+			}
+			set
+			{
+				kind = value;
+			}
+		}
+
+		public string Name
+		{
+			get
+			{
+				return name;
+			}
+			set
+			{
+				name = value;
+			}
+		}
+
+		public string GetWord()
+		{
+			return name;
+		}
+
+		public int GetScore()
+		{
+			return score;
+		}
+
+		/// <summary>
+		/// What the placement earns beside its word score: the bonus for using the whole rack.
+		/// </summary>
+		public int ScoreSum()
+		{
+			return extraScore;
+		}
+
+		private static bool AreEqual(CellInfo first, CellInfo second)
+		{
+			return first.Name == second.Name && first.Kind == second.Kind && first.Position == second.Position;
+		}
+
 		/// <summary>
 		/// Position, Kind and Name go through their properties and the score through
 		/// CellScoreWriter; none of the arguments is checked here.
@@ -189,7 +259,7 @@ namespace App
 			Position = cellPosition;
 			Kind = cellKind;
 			Name = cellName;
-			CellScoreWriter.Write(this, cellScore);
+			score = cellScore;
 		}
 
 		public override string ToString()
@@ -355,20 +425,41 @@ namespace App
 			Hashtable labels = new Hashtable();
 			// Four levels get localized labels, while Star takes its text from EmbeddedData
 			// without Localizer. The table is keyed by ScoreLevel.
-			HashtableWriter.AddEntry(labels, ScoreLevel.TripleWord, Localizer.Get(EmbeddedData.Lookup(51)));
-			HashtableWriter.AddEntry(labels, ScoreLevel.DoubleWord, Localizer.Get(EmbeddedData.Lookup(46)));
-			HashtableWriter.AddEntry(labels, ScoreLevel.DoubleLetter, Localizer.Get(EmbeddedData.Lookup(36)));
-			HashtableWriter.AddEntry(labels, ScoreLevel.TripleLetter, Localizer.Get(EmbeddedData.Lookup(41)));
+			HashtableWriter.AddEntry(labels, ScoreLevel.TripleWord, Localizer.Translate(EmbeddedData.Lookup(51)));
+			HashtableWriter.AddEntry(labels, ScoreLevel.DoubleWord, Localizer.Translate(EmbeddedData.Lookup(46)));
+			HashtableWriter.AddEntry(labels, ScoreLevel.DoubleLetter, Localizer.Translate(EmbeddedData.Lookup(36)));
+			HashtableWriter.AddEntry(labels, ScoreLevel.TripleLetter, Localizer.Translate(EmbeddedData.Lookup(41)));
 			HashtableWriter.AddEntry(labels, ScoreLevel.Star, EmbeddedData.Lookup(56));
 			levelLabels = labels;
 			// The board is parsed from the state argument; gameState is only stored on the last
 			// line.
-			cells = TextFilters.Parse<Hashtable>(state.GetBoardState());
+			cells = TextFilters.Parse<Hashtable>(state.LetterTable);
 			int unset;
 			// Star column and row both start at -1, below any non-negative cell index.
 			StarColumnWriter.Write(this, unset = -1);
 			StarRowWriter.Write(this, unset);
 			gameState = state;
+		}
+
+		/// <summary>
+		/// A square's name: its column letter and its row number from 1, such as H8.
+		/// </summary>
+		public static string GetCellName(int column, int row)
+		{
+			return (char)('A' + column) + (row + 1).ToString();
+		}
+
+		/// <summary>
+		/// The premium of a square in the pattern's table, or null where it has none.
+		/// </summary>
+		public object GetLevel(int column, int row)
+		{
+			return cells[GetCellName(column, row)];
+		}
+
+		public string GetLabel(ScoreLevel level)
+		{
+			return (string)levelLabels[level];
 		}
 	}
 
@@ -385,6 +476,22 @@ namespace App
 		private static readonly Hashtable letterScores;
 
 		private static readonly Hashtable bonusSquares;
+
+		internal static List<LetterTile> Tiles
+		{
+			get
+			{
+				return tiles;
+			}
+		}
+
+		internal static Hashtable LetterScores
+		{
+			get
+			{
+				return letterScores;
+			}
+		}
 
 		static LetterDistribution()
 		{
@@ -655,6 +762,16 @@ namespace App
 			HashtableWriter.AddEntry(table, EmbeddedData.Lookup(4771), ScoreLevel.DoubleLetter);
 			HashtableWriter.AddEntry(table, EmbeddedData.Lookup(4235), ScoreLevel.TripleWord);
 			bonusSquares = table;
+		}
+
+		public Hashtable GetOptionTable()
+		{
+			return bonusSquares;
+		}
+
+		public GamePatterns GetGamePatterns()
+		{
+			return GamePatterns.Wordfeud;
 		}
 	}
 }

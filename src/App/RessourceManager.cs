@@ -1,5 +1,10 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
+using Scrabble.Bricks.Enums;
+using Scrabble.Properties;
 
 namespace App
 {
@@ -20,16 +25,179 @@ namespace App
 
 		private static List<string> words;
 
+		private readonly GameLanguage language;
+
 		public WordListLoader(IGameSettings gameSettings)
 		{
 			settings = gameSettings;
-			wordListPath = FilePathBuilder.Combine(DataDirectoryProvider.GetDirectory(), Localizer.Get(GetWordListName()));
+			language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
+			wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(Language));
 			// words is static, so later loaders keep the first list even if their path differs; it
 			// reloads only when null or empty.
 			if (words == null || ListCounter.Count(words) == 0)
 			{
-				words = Localizer.LoadLines(wordListPath);
+				words = Localizer.ReadWordList(wordListPath);
 			}
+		}
+
+		public Hashtable LetterTable
+		{
+			get
+			{
+				return settings.GetOptionTable();
+			}
+		}
+
+		public bool IsActive
+		{
+			get
+			{
+				return words != null && words.Count > 0;
+			}
+		}
+
+		public int TileCount
+		{
+			get
+			{
+				int count = 0;
+				foreach (LetterTile tile in Tiles)
+				{
+					count += tile.Count;
+				}
+				return count;
+			}
+		}
+
+		public GamePatterns Patterns
+		{
+			get
+			{
+				return settings.GetGamePatterns();
+			}
+		}
+
+		public GameLanguage Language
+		{
+			get
+			{
+				return language;
+			}
+		}
+
+		public string LanguageName
+		{
+			get
+			{
+				return language.ToString();
+			}
+		}
+
+		public List<string> Words
+		{
+			get
+			{
+				return words;
+			}
+		}
+
+		/// <summary>
+		/// The letters of the game language with their counts and values.
+		/// </summary>
+		private List<LetterTile> Tiles
+		{
+			get
+			{
+				return language == GameLanguage.Tr ? LetterDistribution.Tiles : TileData.Tiles;
+			}
+		}
+
+		public int GetLetterValue(char letter)
+		{
+			object value = (language == GameLanguage.Tr ? LetterDistribution.LetterScores : TileData.LetterValues)[letter];
+			return value == null ? 0 : (int)value;
+		}
+
+		public int GetLetterCount(char letter)
+		{
+			LetterTile tile = Tiles.Find(t => t.Character == letter);
+			return tile == null ? 0 : tile.Count;
+		}
+
+		public int GetLetterValue(string word)
+		{
+			int value = 0;
+			foreach (char letter in word)
+			{
+				value += GetLetterValue(letter);
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// Letter values of the word, a letter premium where the pattern's table holds the square
+		/// (DoubleLetter doubles, TripleLetter triples) and then the word premiums.
+		/// </summary>
+		public int GetCellValue(CellInfo cell)
+		{
+			int score = 0;
+			int multiplier = 1;
+			string word = cell.GetWord();
+			for (int index = 0; index < word.Length; index++)
+			{
+				int column = cell.Position.Column + (cell.Kind == PatternKind.Standard ? index : 0);
+				int row = cell.Position.Row + (cell.Kind == PatternKind.Special ? index : 0);
+				int value = GetLetterValue(word[index]);
+				object level = LetterTable[BoardLayout.GetCellName(column, row)];
+				if (level != null)
+				{
+					switch ((ScoreLevel)level)
+					{
+						case ScoreLevel.DoubleLetter:
+							value *= 2;
+							break;
+						case ScoreLevel.TripleLetter:
+							value *= 3;
+							break;
+						case ScoreLevel.DoubleWord:
+							multiplier *= 2;
+							break;
+						case ScoreLevel.TripleWord:
+							multiplier *= 3;
+							break;
+					}
+				}
+				score += value;
+			}
+			return score * multiplier;
+		}
+
+		public string GetAlphabet()
+		{
+			string alphabet = string.Empty;
+			foreach (LetterTile tile in Tiles)
+			{
+				alphabet += tile.Character;
+			}
+			return alphabet;
+		}
+
+		public void ApplySettings(IGameSettings gameSettings)
+		{
+			settings = gameSettings;
+		}
+
+		public void SetWords(List<string> wordList)
+		{
+			words = wordList;
+		}
+
+		/// <summary>
+		/// Reads this loader's word list again, for all loaders.
+		/// </summary>
+		public void Reset()
+		{
+			words = Localizer.ReadWordList(wordListPath);
 		}
 	}
 }

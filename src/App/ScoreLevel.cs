@@ -13,6 +13,17 @@ namespace App
 
         Three,
 
-        Four
+        Four,
+
+        DoubleLetter = Zero,
+        TripleLetter = One,
+        DoubleWord = Two,
+        TripleWord = Three,
+        Star = Four,
+
+        Low = Zero,
+        Medium = One,
+        High = Two,
+        Highest = Three
     }
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using Scrabble.Bricks.Enums;
+using Scrabble.Properties;
 
 namespace App
 {
@@ -46,22 +47,22 @@ namespace App
             }
 
 			// Enum.Parse throws if the saved name is not a member of the enum.
-			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.UserLanguage);
+			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
             this.cbxLanguage.SelectedIndex = Convert.ToInt32(language);
 
-			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), SettingsSource.Default.UserPattern);
+			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), SettingsSource.Default.LastPattern);
             this.cbxPattern.SelectedIndex = Convert.ToInt32(pattern);
 
 			// Kept so Localizer.ChangeLanguage runs only when the culture-based choice differs
 			// from the stored one.
-			string firstSave = SettingsSource.Default.InterfaceLanguage;
+			string firstSave = SettingsSource.Default.AppLanguage;
 			// Every other culture falls back to English.
 			if (Thread.CurrentThread.CurrentCulture.Name == EmbeddedData.Lookup(7208))
-				SettingsSource.Default.InterfaceLanguage = AppLanguage.Turkce.ToString();
+				SettingsSource.Default.AppLanguage = AppLanguage.Turkce.ToString();
 			else
-				SettingsSource.Default.InterfaceLanguage = AppLanguage.English.ToString();
+				SettingsSource.Default.AppLanguage = AppLanguage.English.ToString();
 
-			if (firstSave != SettingsSource.Default.InterfaceLanguage)
+			if (firstSave != SettingsSource.Default.AppLanguage)
 				Localizer.ChangeLanguage();
 
 			this.ArrangeImages();

@@ -8,11 +8,11 @@ using App;
 namespace Scrabble.Properties
 {
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
-	internal sealed class Settings : ApplicationSettingsBase
+	internal sealed partial class SettingsSource : ApplicationSettingsBase
 	{
-		private static Settings defaultInstance = (Settings)SettingsSynchronizer.Synchronize(SettingsFactory.Create());
+		private static SettingsSource defaultInstance = (SettingsSource)SettingsSynchronizer.Synchronize(SettingsFactory.Create());
 
-		public static Settings Default
+		public static SettingsSource Default
 		{
 			get
 			{
@@ -274,7 +274,7 @@ namespace Scrabble.Properties
 			}
 		}
 
-		public Settings()
+		public SettingsSource()
 		{
 		}
 	}
