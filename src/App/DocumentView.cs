@@ -2,8 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Scrabble.Bricks;
 using Scrabble.Bricks.Enums;
+using Scrabble.Properties;
 
 namespace App
 {
@@ -455,6 +461,584 @@ namespace App
 			// Subscribed last, once all controls are set up. The event is static, so it keeps this
 			// view reachable for as long as the handler stays attached.
 			Localizer.LanguageChanged += this.OnLanguageChanged;
+		}
+
+		#endregion
+
+		#region Board methods
+
+		/// <summary>
+		/// The table of the pattern, one of the twelve whose GetGamePatterns() is that pattern.
+		/// </summary>
+		public static IGameSettings GetPatternTable(GamePatterns pattern)
+		{
+			IGameSettings[] tables = { new LetterValueTable(), new PatternValueTable(), new LanguageValueTable(), new LetterGroupTableA(), new LetterGroupTableB(), new LetterGroupTableC(), new LetterClassTable(), new LetterKindTable(), new DemoDocument(), new ScoreDocument(), new TileSetOne(), new TileSetTwo() };
+			return Array.Find(tables, table => table.GetGamePatterns() == pattern);
+		}
+
+		public void AddFirstHandler(EventHandler handler)
+		{
+			this.settingsReloaded += handler;
+		}
+
+		public void AddSecondHandler(EventHandler handler)
+		{
+			this.languageChanged += handler;
+		}
+
+		public void AddThirdHandler(EventHandler handler)
+		{
+			this.flickBoardItem += handler;
+		}
+
+		/// <summary>
+		/// Shows the legend and follows the settings: saving them repaints the board.
+		/// </summary>
+		public void Initialize()
+		{
+			SettingsSource.Default.SettingsSaving += this.OnSettingsSaving;
+			this.Disposed += delegate { SettingsSource.Default.SettingsSaving -= this.OnSettingsSaving; };
+			this.InitializeCells();
+		}
+
+		/// <summary>
+		/// Empties every square and the rack.
+		/// </summary>
+		private void ResetBoardLetters()
+		{
+			foreach (Control cell in this.tlpColumnLetters.Controls)
+				cell.Text = String.Empty;
+			foreach (TextBox tray in this.GetTray())
+				tray.Text = String.Empty;
+			this.cornerOfClone = new char[15, 15];
+		}
+
+		/// <summary>
+		/// Paints every square and the legend in the colours of the settings.
+		/// </summary>
+		private void InitializeCells()
+		{
+			for (int row = 0; row < 15; row++)
+				for (int col = 0; col < 15; col++)
+					this.PaintCell(col, row, false);
+			this.panel4.BackColor = SettingsSource.Default.TWColor;
+			this.panel5.BackColor = SettingsSource.Default.DWColor;
+			this.panel6.BackColor = SettingsSource.Default.TLColor;
+			this.panel7.BackColor = SettingsSource.Default.DLColor;
+			this.panel8.BackColor = SettingsSource.Default.starCellColor;
+		}
+
+		/// <summary>
+		/// Lists the letters of the game with their values.
+		/// </summary>
+		private void InitializeWordList()
+		{
+			this.listView1.Items.Clear();
+			foreach (char letter in this.gameState.GetAlphabet())
+				this.listView1.Items.Add(letter + " = " + this.gameState.GetLetterValue(letter));
+		}
+
+		private void PaintCell(int col, int row, bool preview)
+		{
+			Control cell = this.tlpColumnLetters.GetControlFromPosition(col, row);
+			object level = this.boardLayout.GetLevel(col, row);
+			cell.ForeColor = SettingsSource.Default.cellForeColor;
+			this.toolTips.SetToolTip(cell, level == null ? null : this.boardLayout.GetLabel((ScoreLevel)level));
+			if (preview)
+				cell.BackColor = SettingsSource.Default.previewCellColor;
+			else if (this.cornerOfBoard[row, col] != '_')
+				cell.BackColor = SettingsSource.Default.fullCellColor;
+			else if (col == this.boardLayout.StarColumn && row == this.boardLayout.StarRow)
+				cell.BackColor = SettingsSource.Default.starCellColor;
+			else if (level == null)
+				cell.BackColor = SettingsSource.Default.defaultCellColor;
+			else
+			{
+				switch ((ScoreLevel)level)
+				{
+					case ScoreLevel.TripleWord:
+						cell.BackColor = SettingsSource.Default.TWColor;
+						break;
+					case ScoreLevel.DoubleWord:
+						cell.BackColor = SettingsSource.Default.DWColor;
+						break;
+					case ScoreLevel.TripleLetter:
+						cell.BackColor = SettingsSource.Default.TLColor;
+						break;
+					default:
+						cell.BackColor = SettingsSource.Default.DLColor;
+						break;
+				}
+			}
+		}
+
+		private TextBox[] GetTray()
+		{
+			return new TextBox[] { this.txtTray1, this.txtTray2, this.txtTray3, this.txtTray4, this.txtTray5, this.txtTray6, this.txtTray7 };
+		}
+
+		/// <summary>
+		/// Keeps the last letter typed, upper-cased by the rules of the game language, where it
+		/// belongs to the game's alphabet; anything else leaves the box empty.
+		/// </summary>
+		private bool KeepLetter(TextBox box)
+		{
+			CultureInfo culture = this.gameState.Language == GameLanguage.Tr ? new CultureInfo("tr-TR") : CultureInfo.InvariantCulture;
+			string text = box.Text.ToUpper(culture);
+			string letter = text.Length > 0 && this.gameState.GetAlphabet().IndexOf(text[text.Length - 1]) >= 0 ? text.Substring(text.Length - 1) : String.Empty;
+			if (box.Text == letter)
+				return true;
+			box.Text = letter;
+			return false;
+		}
+
+		private string GetRackLetters()
+		{
+			string letters = String.Empty;
+			foreach (TextBox tray in this.GetTray())
+				letters += tray.Text;
+			return letters;
+		}
+
+		/// <summary>
+		/// Puts the board back as it was before a preview.
+		/// </summary>
+		private void EndPreview()
+		{
+			if (this.cornerOfClone[0, 0] == '\0')
+				return;
+			char[,] board = this.cornerOfClone;
+			this.cornerOfClone = new char[15, 15];
+			for (int row = 0; row < 15; row++)
+				for (int col = 0; col < 15; col++)
+				{
+					this.tlpColumnLetters.GetControlFromPosition(col, row).Text = board[row, col] == '_' ? String.Empty : board[row, col].ToString();
+					this.PaintCell(col, row, false);
+				}
+		}
+
+		/// <summary>
+		/// Writes the board to a file as a Grid.
+		/// </summary>
+		public void Save(string path)
+		{
+			this.EndPreview();
+			Grid grid = new Grid();
+			grid.GamePattern = this.gameState.Patterns.ToString();
+			grid.GameLanguage = this.gameState.Language.ToString();
+			grid.board = (char[,])this.cornerOfBoard.Clone();
+			grid.myLetters = this.GetRackLetters();
+			grid.title = this.Title ?? String.Empty;
+			grid.starColumn = this.boardLayout.StarColumn;
+			grid.starRow = this.boardLayout.StarRow;
+			using (FileStream stream = File.Create(path))
+				new BinaryFormatter().Serialize(stream, grid);
+			this.LastPath = path;
+		}
+
+		/// <summary>
+		/// Restores a board saved by Save: pattern, language, letters, rack, title and star.
+		/// </summary>
+		public new void Load(string path)
+		{
+			Grid grid;
+			using (FileStream stream = File.OpenRead(path))
+				grid = (Grid)new BinaryFormatter().Deserialize(stream);
+			this.ApplyPattern((GamePatterns)Enum.Parse(typeof(GamePatterns), grid.GamePattern));
+			this.lblLanguage.Text = grid.GameLanguage;
+			this.ResetBoardLetters();
+			for (int row = 0; row < 15; row++)
+				for (int col = 0; col < 15; col++)
+					if (grid.board[row, col] != '_')
+						this.tlpColumnLetters.GetControlFromPosition(col, row).Text = grid.board[row, col].ToString();
+			TextBox[] tray = this.GetTray();
+			for (int index = 0; index < grid.myLetters.Length && index < tray.Length; index++)
+				tray[index].Text = grid.myLetters[index].ToString();
+			this.Title = grid.title;
+			this.textBox1.Text = grid.title;
+			this.boardLayout.StarColumn = grid.starColumn;
+			this.boardLayout.StarRow = grid.starRow;
+			this.InitializeCells();
+			this.LastPath = path;
+			this.settingsReloaded?.Invoke(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Plays the pattern's table, keeping the star, and remembers the pattern.
+		/// </summary>
+		private void ApplyPattern(GamePatterns pattern)
+		{
+			int starColumn = this.boardLayout.StarColumn;
+			int starRow = this.boardLayout.StarRow;
+			this.gameState.ApplySettings(GetPatternTable(pattern));
+			this.boardLayout = new BoardLayout(this.gameState);
+			this.boardLayout.StarColumn = starColumn;
+			this.boardLayout.StarRow = starRow;
+			this.lblPattern.Text = pattern.ToString();
+			this.cbxPatterns.SelectedIndex = Convert.ToInt32(pattern);
+			SettingsSource.Default.LastPattern = pattern.ToString();
+			SettingsSource.Default.Save();
+		}
+
+		/// <summary>
+		/// Every placement across or down of a word of the list that takes at least one rack letter,
+		/// agrees with the letters in its line, touches no letter at its ends, joins the board (the
+		/// first word covers the star square, or the centre) and makes listed words where it crosses.
+		/// </summary>
+		public List<CellInfo> FindWords(char[,] board, string rack, BackgroundWorker worker)
+		{
+			List<CellInfo> found = new List<CellInfo>();
+			if (rack.Length == 0)
+				return found;
+			HashSet<string> words = new HashSet<string>(this.wordsList);
+			bool empty = true;
+			foreach (char letter in board)
+				empty &= letter == '_';
+			int startColumn = this.boardLayout.StarColumn < 0 ? 7 : this.boardLayout.StarColumn;
+			int startRow = this.boardLayout.StarRow < 0 ? 7 : this.boardLayout.StarRow;
+			int done = 0;
+			Action<string> search = delegate (string word)
+			{
+				if (worker != null && worker.CancellationPending)
+					return;
+				for (int kind = 0; kind < 2; kind++)
+				{
+					int dc = kind == 0 ? 1 : 0, dr = 1 - dc;
+					for (int row = 0; row + dr * (word.Length - 1) < 15; row++)
+						for (int col = 0; col + dc * (word.Length - 1) < 15; col++)
+						{
+							CellInfo cell = this.TryPlace(board, rack, words, word, col, row, dc, dr, empty, startColumn, startRow);
+							if (cell != null)
+								lock (this.syncRoot)
+									found.Add(cell);
+						}
+				}
+				lock (this.syncRoot)
+				{
+					done++;
+					if (worker != null && done % 50 == 0)
+						worker.ReportProgress(done * 100 / this.wordsList.Count);
+				}
+			};
+			if (SettingsSource.Default.useParallel)
+				Parallel.ForEach(this.wordsList, search);
+			else
+				this.wordsList.ForEach(search);
+			return found;
+		}
+
+		private CellInfo TryPlace(char[,] board, string rack, HashSet<string> words, string word, int col, int row, int dc, int dr, bool empty, int startColumn, int startRow)
+		{
+			if (Within(col - dc, row - dr) && board[row - dr, col - dc] != '_')
+				return null;
+			int endColumn = col + dc * word.Length, endRow = row + dr * word.Length;
+			if (Within(endColumn, endRow) && board[endRow, endColumn] != '_')
+				return null;
+			List<char> letters = new List<char>(rack);
+			int placed = 0;
+			bool joined = false;
+			for (int index = 0; index < word.Length; index++)
+			{
+				int c = col + dc * index, r = row + dr * index;
+				if (board[r, c] != '_')
+				{
+					if (board[r, c] != word[index])
+						return null;
+					joined = true;
+					continue;
+				}
+				if (!letters.Remove(word[index]))
+					return null;
+				placed++;
+				joined |= empty && c == startColumn && r == startRow;
+				// The word that the new letter makes across the line must be listed.
+				string cross = word[index].ToString();
+				int before = 1, after = 1;
+				for (; Within(c - dr * before, r - dc * before) && board[r - dc * before, c - dr * before] != '_'; before++)
+					cross = board[r - dc * before, c - dr * before] + cross;
+				for (; Within(c + dr * after, r + dc * after) && board[r + dc * after, c + dr * after] != '_'; after++)
+					cross += board[r + dc * after, c + dr * after];
+				if (cross.Length > 1 && !words.Contains(cross))
+					return null;
+				joined |= cross.Length > 1;
+			}
+			if (placed == 0 || !joined)
+				return null;
+			PatternKind kind = dc == 1 ? PatternKind.Standard : PatternKind.Special;
+			TableLayoutPanelCellPosition position = new TableLayoutPanelCellPosition(col, row);
+			CellInfo cell = new CellInfo(position, word, kind, 0);
+			cell = new CellInfo(position, word, kind, this.gameState.GetCellValue(cell));
+			cell.LetterUsage = placed;
+			cell.ExtraScore = placed == 7 ? 50 : 0;
+			return cell;
+		}
+
+		private static bool Within(int col, int row)
+		{
+			return col >= 0 && col < 15 && row >= 0 && row < 15;
+		}
+
+		private void ShowResults(List<CellInfo> found)
+		{
+			this.foundLetters = found;
+			this.lstWords.BeginUpdate();
+			this.lstWords.Items.Clear();
+			foreach (CellInfo cell in found)
+			{
+				ListViewItem item = new ListViewItem(cell.GetWord());
+				item.SubItems.Add((cell.GetScore() + cell.ScoreSum()).ToString());
+				item.SubItems.Add(cell.LetterUsage.ToString());
+				item.SubItems.Add(BoardLayout.GetCellName(cell.Position.Column, cell.Position.Row));
+				item.SubItems.Add(Localizer.Translate(cell.Kind == PatternKind.Standard ? "Across" : "Down"));
+				item.Tag = cell;
+				this.lstWords.Items.Add(item);
+			}
+			this.lstWords.EndUpdate();
+			this.label1.Text = found.Count == 0 ? Localizer.Translate("No words found") : String.Format(Localizer.Translate("{0} words found"), found.Count);
+		}
+
+		/// <summary>
+		/// Re-applies the texts of the view, for the interface language.
+		/// </summary>
+		private void ApplyTexts()
+		{
+			this.button1.Text = Localizer.Translate("Solve");
+			this.button2.Text = Localizer.Translate("Apply");
+			this.button3.Text = Localizer.Translate("Clear board");
+			this.button4.Text = Localizer.Translate("Save...");
+			this.button5.Text = Localizer.Translate("Open...");
+			this.button6.Text = Localizer.Translate("Results");
+			this.button7.Text = Localizer.Translate("Title...");
+			this.button8.Text = Localizer.Translate("Clear rack");
+			this.button9.Text = Localizer.Translate("Clear star");
+			this.button10.Text = Localizer.Translate("Undo preview");
+			this.columnHeader1.Text = Localizer.Translate("Word");
+			this.columnHeader2.Text = Localizer.Translate("Score");
+			this.columnHeader3.Text = Localizer.Translate("Letters");
+			this.columnHeader4.Text = Localizer.Translate("Start");
+			this.columnHeader5.Text = Localizer.Translate("Direction");
+			this.label2.Text = Localizer.Translate("Rack:");
+			this.label3.Text = Localizer.Translate(EmbeddedData.Lookup(51));
+			this.label4.Text = Localizer.Translate(EmbeddedData.Lookup(46));
+			this.label5.Text = Localizer.Translate(EmbeddedData.Lookup(41));
+			this.label6.Text = Localizer.Translate(EmbeddedData.Lookup(36));
+			this.label7.Text = EmbeddedData.Lookup(56);
+			this.label8.Text = Localizer.Translate("Letter values:");
+			this.label9.Text = Localizer.Translate("Language:");
+			this.label10.Text = Localizer.Translate("Pattern:");
+			this.label11.Text = Localizer.Translate("Title:");
+			this.toolStripMenuItem1.Text = Localizer.Translate("Apply word");
+			this.toolStripMenuItem2.Text = this.button8.Text;
+			this.toolStripMenuItem3.Text = Localizer.Translate("Set star here");
+			this.toolStripMenuItem4.Text = this.button9.Text;
+			this.toolStripMenuItem5.Text = this.button3.Text;
+			this.toolStripMenuItem6.Text = this.button7.Text;
+			this.toolStripMenuItem7.Text = Localizer.Translate("Results window");
+			this.toolStripMenuItem8.Text = this.button1.Text;
+			this.toolStripMenuItem9.Text = this.button8.Text;
+			this.toolStripMenuItem10.Text = this.button4.Text;
+			this.toolStripMenuItem11.Text = this.button5.Text;
+		}
+
+		#endregion
+
+		#region Event handlers
+
+		private void OnCellTextChanged(object sender, EventArgs e)
+		{
+			TextBox box = (TextBox)sender;
+			if (!this.KeepLetter(box))
+				return;
+			TableLayoutPanelCellPosition position = this.tlpColumnLetters.GetPositionFromControl(box);
+			this.cornerOfBoard[position.Row, position.Column] = box.Text.Length == 0 ? '_' : box.Text[0];
+			this.PaintCell(position.Column, position.Row, false);
+		}
+
+		private void OnTrayTextChanged(object sender, EventArgs e)
+		{
+			this.KeepLetter((TextBox)sender);
+		}
+
+		private void OnSetStarClick(object sender, EventArgs e)
+		{
+			Control cell = this.contextMenuStrip4.SourceControl;
+			if (cell == null)
+				return;
+			TableLayoutPanelCellPosition position = this.tlpColumnLetters.GetPositionFromControl(cell);
+			this.boardLayout.StarColumn = position.Column;
+			this.boardLayout.StarRow = position.Row;
+			this.InitializeCells();
+		}
+
+		private void OnClearStarClick(object sender, EventArgs e)
+		{
+			this.boardLayout.StarColumn = -1;
+			this.boardLayout.StarRow = -1;
+			this.InitializeCells();
+		}
+
+		private void OnClearBoardClick(object sender, EventArgs e)
+		{
+			this.ResetBoardLetters();
+			this.ShowResults(new List<CellInfo>());
+		}
+
+		private void OnClearRackClick(object sender, EventArgs e)
+		{
+			foreach (TextBox tray in this.GetTray())
+				tray.Text = String.Empty;
+		}
+
+		private void OnPatternCommitted(object sender, EventArgs e)
+		{
+			this.ApplyPattern((GamePatterns)this.cbxPatterns.SelectedIndex);
+			this.InitializeCells();
+		}
+
+		private void OnTitleClick(object sender, EventArgs e)
+		{
+			using (TextEntryForm form = new TextEntryForm())
+			{
+				form.EntryText = this.Title;
+				form.Accepted += delegate
+				{
+					this.Title = form.EntryText;
+					this.textBox1.Text = this.Title;
+					this.flickBoardItem?.Invoke(this, EventArgs.Empty);
+				};
+				form.ShowDialog(this);
+			}
+		}
+
+		private void OnSaveClick(object sender, EventArgs e)
+		{
+			this.saveFileDialog.FileName = this.LastPath;
+			if (this.saveFileDialog.ShowDialog(this) == DialogResult.OK)
+				this.Save(this.saveFileDialog.FileName);
+		}
+
+		private void OnOpenClick(object sender, EventArgs e)
+		{
+			if (this.openFileDialog.ShowDialog(this) == DialogResult.OK)
+				this.Load(this.openFileDialog.FileName);
+		}
+
+		private void OnSolveClick(object sender, EventArgs e)
+		{
+			if (this.backgroundWorker1.IsBusy)
+				return;
+			this.EndPreview();
+			this.wordsList = this.gameState.Words;
+			this.IsRunning = true;
+			this.loadingPanel = new LoadingPanel();
+			this.loadingPanel.Location = new Point((this.Width - this.loadingPanel.Width) / 2, (this.Height - this.loadingPanel.Height) / 2);
+			this.loadingPanel.Completed += delegate { this.backgroundWorker1.CancelAsync(); };
+			this.Controls.Add(this.loadingPanel);
+			this.loadingPanel.BringToFront();
+			this.backgroundWorker1.RunWorkerAsync(new object[] { this.cornerOfBoard.Clone(), this.GetRackLetters() });
+		}
+
+		private void OnSearchWork(object sender, DoWorkEventArgs e)
+		{
+			object[] input = (object[])e.Argument;
+			e.Result = this.FindWords((char[,])input[0], (string)input[1], this.backgroundWorker1);
+		}
+
+		private void OnSearchProgress(object sender, ProgressChangedEventArgs e)
+		{
+			this.loadingPanel.SetProgress(e.ProgressPercentage);
+		}
+
+		private void OnSearchCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			this.loadingPanel.Dispose();
+			this.IsRunning = false;
+			if (e.Error != null)
+				throw e.Error;
+			this.ShowResults((List<CellInfo>)e.Result);
+		}
+
+		private void OnWordsColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			if (this.itemComparer.SortColumn == e.Column && this.itemComparer.Order == SortOrder.Ascending)
+				this.itemComparer.Order = SortOrder.Descending;
+			else
+				this.itemComparer.Order = SortOrder.Ascending;
+			this.itemComparer.SortColumn = e.Column;
+			this.lstWords.Sort();
+		}
+
+		/// <summary>
+		/// Shows the letters of the chosen word on the board in the preview colour; cornerOfClone
+		/// keeps the board to return to.
+		/// </summary>
+		private void OnWordsSelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.EndPreview();
+			if (this.lstWords.SelectedItems.Count == 0)
+				return;
+			CellInfo cell = (CellInfo)this.lstWords.SelectedItems[0].Tag;
+			this.cornerOfClone = (char[,])this.cornerOfBoard.Clone();
+			string word = cell.GetWord();
+			for (int index = 0; index < word.Length; index++)
+			{
+				int col = cell.Position.Column + (cell.Kind == PatternKind.Standard ? index : 0);
+				int row = cell.Position.Row + (cell.Kind == PatternKind.Special ? index : 0);
+				if (this.cornerOfClone[row, col] != '_')
+					continue;
+				this.tlpColumnLetters.GetControlFromPosition(col, row).Text = word[index].ToString();
+				this.PaintCell(col, row, true);
+			}
+		}
+
+		/// <summary>
+		/// Keeps the previewed letters as board letters and takes them from the rack.
+		/// </summary>
+		private void OnApplyClick(object sender, EventArgs e)
+		{
+			if (this.cornerOfClone[0, 0] == '\0')
+				return;
+			char[,] before = this.cornerOfClone;
+			this.cornerOfClone = new char[15, 15];
+			List<TextBox> tray = new List<TextBox>(this.GetTray());
+			for (int row = 0; row < 15; row++)
+				for (int col = 0; col < 15; col++)
+					if (before[row, col] == '_' && this.cornerOfBoard[row, col] != '_')
+					{
+						TextBox used = tray.Find(box => box.Text == this.cornerOfBoard[row, col].ToString());
+						if (used != null)
+						{
+							used.Text = String.Empty;
+							tray.Remove(used);
+						}
+						this.PaintCell(col, row, false);
+					}
+			this.ShowResults(new List<CellInfo>());
+			if (SettingsSource.Default.refreshAfterSync)
+				this.OnSolveClick(sender, e);
+		}
+
+		private void OnUndoPreviewClick(object sender, EventArgs e)
+		{
+			this.lstWords.SelectedItems.Clear();
+			this.EndPreview();
+		}
+
+		private void OnResultsClick(object sender, EventArgs e)
+		{
+			new ResultsForm(this.foundLetters).Show(this);
+		}
+
+		private void OnSettingsSaving(object sender, CancelEventArgs e)
+		{
+			this.InitializeCells();
+			this.settingsReloaded?.Invoke(this, EventArgs.Empty);
+		}
+
+		private void OnLanguageChanged(object sender, EventArgs e)
+		{
+			this.ApplyTexts();
+			this.languageChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		#endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using Scrabble.Bricks;
 
@@ -47,6 +48,57 @@ namespace App
 				this.components.Dispose();
 			}
 			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.listView = new ListView();
+			this.columnWord = new ColumnHeader();
+			this.columnScore = new ColumnHeader();
+			this.statusStrip = new StatusStrip();
+			this.statusLabelCaption = new ToolStripStatusLabel();
+			this.statusLabelTotal = new ToolStripStatusLabel();
+			this.statusStrip.SuspendLayout();
+			this.SuspendLayout();
+			this.listView.Columns.AddRange(new ColumnHeader[] { this.columnWord, this.columnScore });
+			this.listView.Dock = DockStyle.Fill;
+			this.listView.FullRowSelect = true;
+			this.listView.HideSelection = false;
+			this.listView.Name = "listView";
+			this.listView.TabIndex = 0;
+			this.listView.View = View.Details;
+			this.listView.ColumnClick += new ColumnClickEventHandler(this.OnColumnClick);
+			this.columnWord.Text = "Word";
+			this.columnWord.Width = 150;
+			this.columnScore.Text = "Score";
+			this.columnScore.TextAlign = HorizontalAlignment.Right;
+			this.statusStrip.Items.AddRange(new ToolStripItem[] { this.statusLabelCaption, this.statusLabelTotal });
+			this.statusStrip.Name = "statusStrip";
+			this.statusLabelCaption.Name = "statusLabelCaption";
+			this.statusLabelCaption.Text = "Total:";
+			this.statusLabelTotal.Name = "statusLabelTotal";
+			this.statusLabelTotal.Text = "0";
+			this.ClientSize = new Size(260, 360);
+			this.Controls.Add(this.listView);
+			this.Controls.Add(this.statusStrip);
+			this.Name = "ResultsForm";
+			this.Text = "Results";
+			this.statusStrip.ResumeLayout(false);
+			this.statusStrip.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		/// <summary>
+		/// Sorts by the clicked column: ascending first, and the other way on each further click of
+		/// the same column.
+		/// </summary>
+		private void OnColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			this.comparer.Order = e.Column == this.comparer.SortColumn && this.comparer.Order == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+			this.comparer.SortColumn = e.Column;
+			this.listView.ListViewItemSorter = this.comparer;
+			this.listView.Sort();
 		}
 
 		private MouseEventHandler mouseHandler;

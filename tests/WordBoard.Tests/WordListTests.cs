@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Scrabble.Bricks;
+using Scrabble.Properties;
+using Xunit;
+
+namespace WordBoard.Tests
+{
+	public class WordListTests
+	{
+		static T Get<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		static void Call(object o, string name)
+		{
+			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+		}
+
+		static string[] Search(WordListForm form, string text, string radio)
+		{
+			Get<TextBox>(form, "textBox1").Text = text;
+			Get<RadioButton>(form, radio).Checked = true;
+			Call(form, "OnSearchClick");
+			string[] found = Get<ListBox>(form, "listBox1").Items.Cast<string>().ToArray();
+			Assert.Equal(found.Length.ToString(), Get<Label>(form, "label2").Text);
+			return found;
+		}
+
+		static void WithForm(Action<WordListForm> test)
+		{
+			string saved = SettingsSource.Default.GameLanguage;
+			SettingsSource.Default.GameLanguage = "En";
+			try
+			{
+				using (WordListForm form = new WordListForm())
+				{
+					test(form);
+				}
+			}
+			finally
+			{
+				SettingsSource.Default.GameLanguage = saved;
+			}
+		}
+
+		[Fact]
+		public void SearchStartsEndsContains()
+		{
+			WithForm(form =>
+			{
+				string[] start = Search(form, "ca", "radioButton1");
+				Assert.Contains("CAT", start);
+				Assert.All(start, w => Assert.StartsWith("CA", w));
+				string[] end = Search(form, "at", "radioButton2");
+				Assert.Contains("CAT", end);
+				Assert.All(end, w => Assert.EndsWith("AT", w));
+				string[] contains = Search(form, "ea", "radioButton3");
+				Assert.Contains("TEA", contains);
+				Assert.Contains("EAT", contains);
+				Assert.All(contains, w => Assert.Contains("EA", w));
+			});
+		}
+
+		[Fact]
+		public void SearchMadeOfLetters()
+		{
+			WithForm(form =>
+			{
+				string[] found = Search(form, "tae", "radioButton4");
+				Assert.Subset(new HashSet<string>(found), new HashSet<string> { "ATE", "EAT", "TEA", "AT", "TA" });
+				Assert.All(found, w => Assert.Equal(w.Length, w.Distinct().Count(c => "TAE".IndexOf(c) >= 0)));
+			});
+		}
+
+		[Fact]
+		public void EmptySearchListsNothing()
+		{
+			WithForm(form =>
+			{
+				Assert.NotEmpty(Search(form, "c", "radioButton1"));
+				Assert.Empty(Search(form, "", "radioButton1"));
+			});
+		}
+
+		[Fact]
+		public void CopyPutsSelectedWordOnClipboard()
+		{
+			WithForm(form =>
+			{
+				Search(form, "cat", "radioButton1");
+				Get<ListBox>(form, "listBox1").SelectedItem = "CAT";
+				Call(form, "OnCopyClick");
+				Assert.Equal("CAT", Clipboard.GetText());
+			});
+		}
+
+		[Fact]
+		public void MeaningOpensHelpForSelectedWord()
+		{
+			WithForm(form =>
+			{
+				Search(form, "tea", "radioButton1");
+				Get<ListBox>(form, "listBox1").SelectedItem = "TEA";
+				Call(form, "OnMeaningClick");
+				HelpForm help = form.OwnedForms.OfType<HelpForm>().Single();
+				Assert.Equal("TEA", Get<string>(help, "title"));
+				help.Close();
+			});
+		}
+
+		[Fact]
+		public void ResultsShowRowsAndTotal()
+		{
+			CellInfo cat = new CellInfo(new TableLayoutPanelCellPosition(1, 2), "CAT", PatternKind.Standard, 7);
+			cat.ExtraScore = 5;
+			CellInfo dog = new CellInfo(new TableLayoutPanelCellPosition(3, 4), "DOG", PatternKind.Special, 9);
+			using (ResultsForm form = new ResultsForm(new List<CellInfo> { cat, dog }))
+			{
+				ListView list = Get<ListView>(form, "listView");
+				Assert.Equal(new[] { "CAT 12", "DOG 9" }, list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
+				Assert.Equal("21", Get<ToolStripStatusLabel>(form, "statusLabelTotal").Text);
+			}
+		}
+
+		[Fact]
+		public void TitleEntryRaisesAcceptedWithText()
+		{
+			using (TextEntryForm form = new TextEntryForm())
+			{
+				string accepted = null;
+				form.Accepted += (s, e) => accepted = ((TextEntryForm)s).EntryText;
+				Get<TextBox>(form, "textBox").Text = "My board";
+				Call(form, "OnOkClick");
+				Assert.Equal("My board", accepted);
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+		}
+	}
+}
