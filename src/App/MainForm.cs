@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
+using System.IO;
 using System.Media;
 using System.Windows.Forms;
 using Scrabble.Bricks;
@@ -49,6 +51,125 @@ namespace App
 				this.components.Dispose();
 			}
 			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Puts the saved settings and the word list into the controls.
+		/// </summary>
+		private void LoadSettings()
+		{
+			SettingsSource settings = SettingsSource.Default;
+			this.panel1.BackColor = settings.TWColor;
+			this.panel2.BackColor = settings.TLColor;
+			this.panel3.BackColor = settings.DWColor;
+			this.panel4.BackColor = settings.DLColor;
+			this.panel7.BackColor = settings.defaultCellColor;
+			this.panel8.BackColor = settings.fullCellColor;
+			this.panel9.BackColor = settings.previewCellColor;
+			this.panel10.BackColor = settings.starCellColor;
+			this.checkBox1.Checked = settings.useParallel;
+			this.checkBox2.Checked = settings.refreshAfterSync;
+			this.checkBox3.Checked = settings.refreshAfterReload;
+			this.comboBoxAppLanguage.SelectedItem = settings.AppLanguage;
+			this.comboBoxGameLanguage.SelectedItem = settings.GameLanguage;
+			this.comboBoxPattern.SelectedItem = settings.LastPattern;
+			this.listBoxWords.Items.AddRange(this.words.ToArray());
+		}
+
+		/// <summary>
+		/// A click on a colour swatch lets the user pick its colour.
+		/// </summary>
+		private void OnSwatchClick(object sender, EventArgs e)
+		{
+			Panel swatch = (Panel)sender;
+			this.colorDialog.Color = swatch.BackColor;
+			if (this.colorDialog.ShowDialog(this) == DialogResult.OK)
+			{
+				swatch.BackColor = this.colorDialog.Color;
+			}
+		}
+
+		private void OnPatternSelected(object sender, EventArgs e)
+		{
+			this.pictureBox.Image = formLanguage.GetPatternImage((GamePatterns)Enum.Parse(typeof(GamePatterns), this.comboBoxPattern.Text));
+		}
+
+		/// <summary>
+		/// Writes every page back into the settings and saves them; a new interface language is
+		/// applied at once.
+		/// </summary>
+		private void OnOkClick(object sender, EventArgs e)
+		{
+			SettingsSource settings = SettingsSource.Default;
+			settings.TWColor = this.panel1.BackColor;
+			settings.TLColor = this.panel2.BackColor;
+			settings.DWColor = this.panel3.BackColor;
+			settings.DLColor = this.panel4.BackColor;
+			settings.defaultCellColor = this.panel7.BackColor;
+			settings.fullCellColor = this.panel8.BackColor;
+			settings.previewCellColor = this.panel9.BackColor;
+			settings.starCellColor = this.panel10.BackColor;
+			settings.useParallel = this.checkBox1.Checked;
+			settings.refreshAfterSync = this.checkBox2.Checked;
+			settings.refreshAfterReload = this.checkBox3.Checked;
+			bool languageChanged = settings.AppLanguage != this.comboBoxAppLanguage.Text;
+			settings.AppLanguage = this.comboBoxAppLanguage.Text;
+			settings.GameLanguage = this.comboBoxGameLanguage.Text;
+			settings.LastPattern = this.comboBoxPattern.Text;
+			settings.Save();
+			if (languageChanged)
+			{
+				Localizer.ChangeLanguage();
+			}
+			this.DialogResult = DialogResult.OK;
+			this.Close();
+		}
+
+		private void OnCancelClick(object sender, EventArgs e)
+		{
+			this.DialogResult = DialogResult.Cancel;
+			this.Close();
+		}
+
+		/// <summary>
+		/// Adds the typed word, upper-cased by the rules of the saved game language, to the list
+		/// and its file. Empty and known words are skipped.
+		/// </summary>
+		private void OnAddWordClick(object sender, EventArgs e)
+		{
+			CultureInfo culture = SettingsSource.Default.GameLanguage == GameLanguage.Tr.ToString() ? new CultureInfo("tr-TR") : CultureInfo.InvariantCulture;
+			string word = this.textBoxWord.Text.Trim().ToUpper(culture);
+			if (word.Length == 0 || this.words.Contains(word))
+			{
+				return;
+			}
+			this.words.Add(word);
+			this.listBoxWords.Items.Add(word);
+			File.WriteAllLines(this.wordListPath, this.words);
+			this.textBoxWord.Clear();
+		}
+
+		/// <summary>
+		/// Removes the selected word from the list and its file.
+		/// </summary>
+		private void OnRemoveWordClick(object sender, EventArgs e)
+		{
+			string word = this.listBoxWords.SelectedItem as string;
+			if (word == null)
+			{
+				return;
+			}
+			this.words.Remove(word);
+			this.listBoxWords.Items.Remove(word);
+			File.WriteAllLines(this.wordListPath, this.words);
+		}
+
+		private void OnCopyWordClick(object sender, EventArgs e)
+		{
+			if (this.listBoxWords.SelectedItem != null)
+			{
+				Clipboard.SetText((string)this.listBoxWords.SelectedItem);
+			}
 		}
 
 		private List<string> words;

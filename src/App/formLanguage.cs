@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Scrabble.Bricks.Enums;
@@ -81,6 +82,76 @@ namespace App
 				}
 			}
 			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// The picture of a board pattern (every one a blank placeholder in this build).
+		/// </summary>
+		internal static Bitmap GetPatternImage(GamePatterns pattern)
+		{
+			switch (pattern)
+			{
+				case GamePatterns.Turkish: return Images.Kelimelik;
+				case GamePatterns.AlphaJax: return Images.AlphaJax;
+				case GamePatterns.AngryWords: return Images.AngryWords;
+				case GamePatterns.DroidWords: return Images.DroidWords;
+				case GamePatterns.Lexulous: return Images.Lexulous;
+				case GamePatterns.Literati: return Images.Literati;
+				case GamePatterns.Wordfeud: return Images.WordFeud;
+				case GamePatterns.WordsByPost: return Images.WordsByPost;
+				case GamePatterns.WordsWithFriends: return Images.WordsWithFriends;
+				case GamePatterns.WordsSmith: return Images.WordSmith;
+				case GamePatterns.WordWise: return Images.WordWise;
+				default: return Images.Standart;
+			}
+		}
+
+		/// <summary>
+		/// Shows the flag of the saved game language (no flag art exists: the Kelimelik and
+		/// scrabble pictures stand in) and the picture of the saved pattern.
+		/// </summary>
+		private void ArrangeImages()
+		{
+			this.pbxFlag.Image = SettingsSource.Default.GameLanguage == GameLanguage.Tr.ToString() ? Images.Kelimelik : Images.scrabble;
+			this.pbxPattern.Image = GetPatternImage((GamePatterns)Enum.Parse(typeof(GamePatterns), SettingsSource.Default.LastPattern));
+		}
+
+		private void OnLanguageSelected(object sender, EventArgs e)
+		{
+			SettingsSource.Default.GameLanguage = this.cbxLanguage.Text;
+			SettingsSource.Default.Save();
+			this.ArrangeImages();
+		}
+
+		private void OnPatternSelected(object sender, EventArgs e)
+		{
+			SettingsSource.Default.LastPattern = this.cbxPattern.Text;
+			SettingsSource.Default.Save();
+			this.ArrangeImages();
+		}
+
+		private void OnOptionsCheckedChanged(object sender, EventArgs e)
+		{
+			SettingsSource.Default.FirstTime = this.cbxOptions.Checked;
+			SettingsSource.Default.Save();
+		}
+
+		private void OnExitClick(object sender, EventArgs e)
+		{
+			this.Close();
+		}
+
+		/// <summary>
+		/// Re-applies the window's texts.
+		/// </summary>
+		private void OnLanguageChanged(object sender, EventArgs e)
+		{
+			this.Text = "Language and pattern";
+			this.grpInitialLetters.Text = "Game language";
+			this.grpBoardPatterns.Text = "Board pattern";
+			this.lblColumnPattern.Text = "Pattern:";
+			this.cbxOptions.Text = "Show this at start";
+			this.btnExit.Text = "Close";
 		}
 	}
 }

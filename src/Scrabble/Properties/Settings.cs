@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
 using System.Reflection;
 
@@ -30,6 +31,19 @@ namespace Scrabble.Properties
 			{
 				base[this.GetPropertyName(propertyName)] = value;
 			}
+		}
+
+		/// <summary>
+		/// Mono writes a value that still holds its default as empty text, which comes back as an
+		/// empty string or colour: each value is marked changed so that it is written as it is.
+		/// </summary>
+		protected override void OnSettingsSaving(object sender, CancelEventArgs e)
+		{
+			foreach (SettingsPropertyValue value in this.PropertyValues)
+			{
+				value.PropertyValue = value.PropertyValue;
+			}
+			base.OnSettingsSaving(sender, e);
 		}
 
 		private string GetPropertyName(string key)

@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App;
+using Scrabble.Properties;
+using Xunit;
+
+namespace WordBoard.Tests
+{
+	public class OptionsTests
+	{
+		private static T Get<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		private static void Call(object form, string name)
+		{
+			form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		private static Dictionary<string, object> Snapshot()
+		{
+			Dictionary<string, object> saved = new Dictionary<string, object>();
+			foreach (SettingsProperty property in SettingsSource.Default.Properties)
+			{
+				saved[property.Name] = SettingsSource.Default[property.Name];
+			}
+			return saved;
+		}
+
+		// Every setting is written back: Mono saves a setting never assigned in the process empty.
+		private static void Restore(Dictionary<string, object> saved)
+		{
+			foreach (KeyValuePair<string, object> pair in saved)
+			{
+				SettingsSource.Default[pair.Key] = pair.Value;
+			}
+			SettingsSource.Default.Save();
+		}
+
+		[Fact]
+		public void SwatchColourIsSavedOnOk()
+		{
+			Dictionary<string, object> saved = Snapshot();
+			try
+			{
+				MainForm form = new MainForm();
+				Get<Panel>(form, "panel1").BackColor = Color.FromArgb(1, 2, 3);
+				Get<Panel>(form, "panel10").BackColor = Color.FromArgb(4, 5, 6);
+				Call(form, "OnOkClick");
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+				Assert.Equal(Color.FromArgb(1, 2, 3), SettingsSource.Default.TWColor);
+				Assert.Equal(Color.FromArgb(4, 5, 6), SettingsSource.Default.starCellColor);
+			}
+			finally
+			{
+				Restore(saved);
+			}
+		}
+
+		[Fact]
+		public void OptionsAreSavedOnOkAndKeptOnCancel()
+		{
+			Dictionary<string, object> saved = Snapshot();
+			try
+			{
+				SettingsSource.Default.useParallel = false;
+				SettingsSource.Default.GameLanguage = "Tr";
+				SettingsSource.Default.LastPattern = "Turkish";
+				MainForm form = new MainForm();
+				Get<CheckBox>(form, "checkBox1").Checked = true;
+				Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
+				Call(form, "OnCancelClick");
+				Assert.Equal(DialogResult.Cancel, form.DialogResult);
+				Assert.False(SettingsSource.Default.useParallel);
+				Assert.Equal("Turkish", SettingsSource.Default.LastPattern);
+				form = new MainForm();
+				Get<CheckBox>(form, "checkBox1").Checked = true;
+				Get<ComboBox>(form, "comboBoxGameLanguage").SelectedItem = "En";
+				Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
+				Call(form, "OnOkClick");
+				Assert.True(SettingsSource.Default.useParallel);
+				Assert.Equal("En", SettingsSource.Default.GameLanguage);
+				Assert.Equal("Lexulous", SettingsSource.Default.LastPattern);
+			}
+			finally
+			{
+				Restore(saved);
+			}
+		}
+
+		[Fact]
+		public void WordIsAddedToListAndFileAndRemoved()
+		{
+			Dictionary<string, object> saved = Snapshot();
+			SettingsSource.Default.GameLanguage = "Tr";
+			MainForm form = new MainForm();
+			string path = Get<string>(form, "wordListPath");
+			byte[] file = File.ReadAllBytes(path);
+			try
+			{
+				ListBox list = Get<ListBox>(form, "listBoxWords");
+				TextBox text = Get<TextBox>(form, "textBoxWord");
+				int count = list.Items.Count;
+				text.Text = "  ";
+				Call(form, "OnAddWordClick");
+				Assert.Equal(count, list.Items.Count);
+				text.Text = " qwiz ";
+				Call(form, "OnAddWordClick");
+				Assert.Contains("QW\u0130Z", list.Items.Cast<string>());
+				Assert.Contains("QW\u0130Z", File.ReadAllLines(path));
+				list.SelectedItem = "QW\u0130Z";
+				Call(form, "OnRemoveWordClick");
+				Assert.Equal(count, list.Items.Count);
+				Assert.DoesNotContain("QW\u0130Z", File.ReadAllLines(path));
+			}
+			finally
+			{
+				File.WriteAllBytes(path, file);
+				Restore(saved);
+			}
+		}
+
+		[Fact]
+		public void ChoosingPatternSavesItAndExitCloses()
+		{
+			Dictionary<string, object> saved = Snapshot();
+			try
+			{
+				SettingsSource.Default.LastPattern = "Turkish";
+				formLanguage form = new formLanguage();
+				form.Show();
+				PictureBox picture = Get<PictureBox>(form, "pbxPattern");
+				Image before = picture.Image;
+				Get<ComboBox>(form, "cbxPattern").SelectedItem = "Lexulous";
+				Assert.Equal("Lexulous", SettingsSource.Default.LastPattern);
+				Assert.NotSame(before, picture.Image);
+				Call(form, "OnExitClick");
+				Assert.True(form.IsDisposed);
+			}
+			finally
+			{
+				Restore(saved);
+			}
+		}
+
+		[Fact]
+		public void NewInterfaceLanguageOnOkRaisesLanguageChanged()
+		{
+			Dictionary<string, object> saved = Snapshot();
+			bool raised = false;
+			EventHandler handler = (sender, e) => raised = true;
+			Localizer.LanguageChanged += handler;
+			try
+			{
+				SettingsSource.Default.AppLanguage = "English";
+				MainForm form = new MainForm();
+				Get<ComboBox>(form, "comboBoxAppLanguage").SelectedItem = "Turkce";
+				Call(form, "OnOkClick");
+				Assert.True(raised);
+				Assert.Equal("Turkce", SettingsSource.Default.AppLanguage);
+			}
+			finally
+			{
+				Localizer.LanguageChanged -= handler;
+				Restore(saved);
+				Localizer.ChangeLanguage();
+			}
+		}
+	}
+}
