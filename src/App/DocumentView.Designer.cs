@@ -111,6 +111,8 @@ namespace App
 				cell.Margin = new Padding(1);
 				cell.Font = cellFont;
 				cell.TextAlign = HorizontalAlignment.Center;
+				// Mono gives a text box an edit menu of its own, which would hide the board's.
+				cell.ContextMenu = null;
 				cell.ContextMenuStrip = this.contextMenuStrip4;
 				cell.TextChanged += this.OnCellTextChanged;
 				typeof(DocumentView).GetField(cell.Name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, cell);
@@ -131,6 +133,7 @@ namespace App
 				tray[index].Size = new Size(30, 28);
 				tray[index].Font = cellFont;
 				tray[index].TextAlign = HorizontalAlignment.Center;
+				tray[index].ContextMenu = null;
 				tray[index].ContextMenuStrip = this.contextMenuStrip3;
 				tray[index].TextChanged += this.OnTrayTextChanged;
 				this.panel1.Controls.Add(tray[index]);

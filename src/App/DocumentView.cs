@@ -928,6 +928,9 @@ namespace App
 			if (this.backgroundWorker1.IsBusy)
 				return;
 			this.EndPreview();
+			// Reads the board's own word list again: another language's board or the options may
+			// have replaced the list that all loaders share.
+			this.gameState.Reset();
 			this.wordsList = this.gameState.Words;
 			this.IsRunning = true;
 			this.loadingPanel = new LoadingPanel();

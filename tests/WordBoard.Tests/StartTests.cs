@@ -1,7 +1,8 @@
-using System;
+using System.Windows.Forms;
 using App;
 using Scrabble.Bricks.Enums;
 using Scrabble.Properties;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,16 +12,21 @@ namespace WordBoard.Tests
 	public class StartTests
 	{
 		[Fact]
-		public void BoardForSavedLanguageReportsLanguageAndPatternTable()
+		public void MainWindowOpensWithMenuAndDocksABoardOfTheSavedLanguageAndPattern()
 		{
 			SettingsSource.Default.GameLanguage = "En";
-			WordListLoader state = new WordListLoader(new PatternValueTable());
-			using (DocumentPanel panel = new DocumentPanel(state))
+			SettingsSource.Default.LastPattern = "Standart";
+			using (MainForm2 main = new MainForm2())
 			{
+				main.Show();
+				Assert.Equal(4, Private.Get<MenuStrip>(main, "menuStrip").Items.Count);
+				DocumentPanel panel = main.NewBoard();
+				Assert.Same(panel, Private.Get<DockPanel>(main, "dockPanel").ActiveDocument);
+				IGameState state = Private.Get<IGameState>(panel, "gameState");
 				Assert.Equal(GameLanguage.En, state.Language);
 				Assert.Equal(GamePatterns.Standart, state.Patterns);
 				Assert.Equal(new PatternValueTable().GetOptionTable().Count, state.LetterTable.Count);
-				Assert.Contains("HELLO", state.Words);
+				Assert.Equal(225, Private.Get<TableLayoutPanel>(Private.Get<DocumentView>(panel, "view"), "tlpColumnLetters").Controls.Count);
 			}
 		}
 	}
