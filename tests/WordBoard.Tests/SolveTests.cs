@@ -79,8 +79,9 @@ namespace WordBoard.Tests
 			Assert.DoesNotContain("EA G8 Standard", names);
 			Assert.DoesNotContain("SEA F8 Standard", names);
 			Assert.DoesNotContain(found, cell => cell.GetWord() == "AT");
-			// E below A and S below T would make ES across, which is listed; S below A and E below T make SE, which is not.
-			Assert.DoesNotContain(found, cell => cell.Position.Row == 8 && cell.Kind == PatternKind.Standard && cell.GetWord() == "SE");
+			// ES below AT would make AE and TS down, and TS is not listed; ES that puts S below A makes AS.
+			Assert.DoesNotContain("ES H9 Standard", names);
+			Assert.Contains("ES G9 Standard", names);
 			Assert.All(found, cell => Assert.True(cell.LetterUsage > 0 && cell.LetterUsage <= 2));
 			Private.Click(view, "OnClearBoardClick");
 			Private.Cell(view, 0, 0).Text = "A";
