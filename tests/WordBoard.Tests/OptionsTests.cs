@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using Scrabble.Properties;
@@ -14,16 +13,6 @@ namespace WordBoard.Tests
 {
 	public class OptionsTests
 	{
-		private static T Get<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
-		private static void Call(object form, string name)
-		{
-			form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-		}
-
 		private static Dictionary<string, object> Snapshot()
 		{
 			Dictionary<string, object> saved = new Dictionary<string, object>();
@@ -51,9 +40,9 @@ namespace WordBoard.Tests
 			try
 			{
 				MainForm form = new MainForm();
-				Get<Panel>(form, "panel1").BackColor = Color.FromArgb(1, 2, 3);
-				Get<Panel>(form, "panel10").BackColor = Color.FromArgb(4, 5, 6);
-				Call(form, "OnOkClick");
+				Private.Get<Panel>(form, "panel1").BackColor = Color.FromArgb(1, 2, 3);
+				Private.Get<Panel>(form, "panel10").BackColor = Color.FromArgb(4, 5, 6);
+				Private.Click(form, "OnOkClick");
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 				Assert.Equal(Color.FromArgb(1, 2, 3), SettingsSource.Default.TWColor);
 				Assert.Equal(Color.FromArgb(4, 5, 6), SettingsSource.Default.starCellColor);
@@ -74,17 +63,17 @@ namespace WordBoard.Tests
 				SettingsSource.Default.GameLanguage = "Tr";
 				SettingsSource.Default.LastPattern = "Turkish";
 				MainForm form = new MainForm();
-				Get<CheckBox>(form, "checkBox1").Checked = true;
-				Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
-				Call(form, "OnCancelClick");
+				Private.Get<CheckBox>(form, "checkBox1").Checked = true;
+				Private.Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
+				Private.Click(form, "OnCancelClick");
 				Assert.Equal(DialogResult.Cancel, form.DialogResult);
 				Assert.False(SettingsSource.Default.useParallel);
 				Assert.Equal("Turkish", SettingsSource.Default.LastPattern);
 				form = new MainForm();
-				Get<CheckBox>(form, "checkBox1").Checked = true;
-				Get<ComboBox>(form, "comboBoxGameLanguage").SelectedItem = "En";
-				Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
-				Call(form, "OnOkClick");
+				Private.Get<CheckBox>(form, "checkBox1").Checked = true;
+				Private.Get<ComboBox>(form, "comboBoxGameLanguage").SelectedItem = "En";
+				Private.Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
+				Private.Click(form, "OnOkClick");
 				Assert.True(SettingsSource.Default.useParallel);
 				Assert.Equal("En", SettingsSource.Default.GameLanguage);
 				Assert.Equal("Lexulous", SettingsSource.Default.LastPattern);
@@ -101,22 +90,22 @@ namespace WordBoard.Tests
 			Dictionary<string, object> saved = Snapshot();
 			SettingsSource.Default.GameLanguage = "Tr";
 			MainForm form = new MainForm();
-			string path = Get<string>(form, "wordListPath");
+			string path = Private.Get<string>(form, "wordListPath");
 			byte[] file = File.ReadAllBytes(path);
 			try
 			{
-				ListBox list = Get<ListBox>(form, "listBoxWords");
-				TextBox text = Get<TextBox>(form, "textBoxWord");
+				ListBox list = Private.Get<ListBox>(form, "listBoxWords");
+				TextBox text = Private.Get<TextBox>(form, "textBoxWord");
 				int count = list.Items.Count;
 				text.Text = "  ";
-				Call(form, "OnAddWordClick");
+				Private.Click(form, "OnAddWordClick");
 				Assert.Equal(count, list.Items.Count);
 				text.Text = " qwiz ";
-				Call(form, "OnAddWordClick");
+				Private.Click(form, "OnAddWordClick");
 				Assert.Contains("QW\u0130Z", list.Items.Cast<string>());
 				Assert.Contains("QW\u0130Z", File.ReadAllLines(path));
 				list.SelectedItem = "QW\u0130Z";
-				Call(form, "OnRemoveWordClick");
+				Private.Click(form, "OnRemoveWordClick");
 				Assert.Equal(count, list.Items.Count);
 				Assert.DoesNotContain("QW\u0130Z", File.ReadAllLines(path));
 			}
@@ -136,12 +125,12 @@ namespace WordBoard.Tests
 				SettingsSource.Default.LastPattern = "Turkish";
 				formLanguage form = new formLanguage();
 				form.Show();
-				PictureBox picture = Get<PictureBox>(form, "pbxPattern");
+				PictureBox picture = Private.Get<PictureBox>(form, "pbxPattern");
 				Image before = picture.Image;
-				Get<ComboBox>(form, "cbxPattern").SelectedItem = "Lexulous";
+				Private.Get<ComboBox>(form, "cbxPattern").SelectedItem = "Lexulous";
 				Assert.Equal("Lexulous", SettingsSource.Default.LastPattern);
 				Assert.NotSame(before, picture.Image);
-				Call(form, "OnExitClick");
+				Private.Click(form, "OnExitClick");
 				Assert.True(form.IsDisposed);
 			}
 			finally
@@ -161,8 +150,8 @@ namespace WordBoard.Tests
 			{
 				SettingsSource.Default.AppLanguage = "English";
 				MainForm form = new MainForm();
-				Get<ComboBox>(form, "comboBoxAppLanguage").SelectedItem = "Turkce";
-				Call(form, "OnOkClick");
+				Private.Get<ComboBox>(form, "comboBoxAppLanguage").SelectedItem = "Turkce";
+				Private.Click(form, "OnOkClick");
 				Assert.True(raised);
 				Assert.Equal("Turkce", SettingsSource.Default.AppLanguage);
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using Scrabble.Bricks;
@@ -12,23 +11,13 @@ namespace WordBoard.Tests
 {
 	public class WordListTests
 	{
-		static T Get<T>(object o, string name)
-		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		static void Call(object o, string name)
-		{
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-		}
-
 		static string[] Search(WordListForm form, string text, string radio)
 		{
-			Get<TextBox>(form, "textBox1").Text = text;
-			Get<RadioButton>(form, radio).Checked = true;
-			Call(form, "OnSearchClick");
-			string[] found = Get<ListBox>(form, "listBox1").Items.Cast<string>().ToArray();
-			Assert.Equal(found.Length.ToString(), Get<Label>(form, "label2").Text);
+			Private.Get<TextBox>(form, "textBox1").Text = text;
+			Private.Get<RadioButton>(form, radio).Checked = true;
+			Private.Click(form, "OnSearchClick");
+			string[] found = Private.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToArray();
+			Assert.Equal(found.Length.ToString(), Private.Get<Label>(form, "label2").Text);
 			return found;
 		}
 
@@ -94,8 +83,8 @@ namespace WordBoard.Tests
 			WithForm(form =>
 			{
 				Search(form, "cat", "radioButton1");
-				Get<ListBox>(form, "listBox1").SelectedItem = "CAT";
-				Call(form, "OnCopyClick");
+				Private.Get<ListBox>(form, "listBox1").SelectedItem = "CAT";
+				Private.Click(form, "OnCopyClick");
 				Assert.Equal("CAT", Clipboard.GetText());
 			});
 		}
@@ -106,10 +95,10 @@ namespace WordBoard.Tests
 			WithForm(form =>
 			{
 				Search(form, "tea", "radioButton1");
-				Get<ListBox>(form, "listBox1").SelectedItem = "TEA";
-				Call(form, "OnMeaningClick");
+				Private.Get<ListBox>(form, "listBox1").SelectedItem = "TEA";
+				Private.Click(form, "OnMeaningClick");
 				HelpForm help = form.OwnedForms.OfType<HelpForm>().Single();
-				Assert.Equal("TEA", Get<string>(help, "title"));
+				Assert.Equal("TEA", Private.Get<string>(help, "title"));
 				help.Close();
 			});
 		}
@@ -122,9 +111,9 @@ namespace WordBoard.Tests
 			CellInfo dog = new CellInfo(new TableLayoutPanelCellPosition(3, 4), "DOG", PatternKind.Special, 9);
 			using (ResultsForm form = new ResultsForm(new List<CellInfo> { cat, dog }))
 			{
-				ListView list = Get<ListView>(form, "listView");
+				ListView list = Private.Get<ListView>(form, "listView");
 				Assert.Equal(new[] { "CAT 12", "DOG 9" }, list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
-				Assert.Equal("21", Get<ToolStripStatusLabel>(form, "statusLabelTotal").Text);
+				Assert.Equal("21", Private.Get<ToolStripStatusLabel>(form, "statusLabelTotal").Text);
 			}
 		}
 
@@ -135,8 +124,8 @@ namespace WordBoard.Tests
 			{
 				string accepted = null;
 				form.Accepted += (s, e) => accepted = ((TextEntryForm)s).EntryText;
-				Get<TextBox>(form, "textBox").Text = "My board";
-				Call(form, "OnOkClick");
+				Private.Get<TextBox>(form, "textBox").Text = "My board";
+				Private.Click(form, "OnOkClick");
 				Assert.Equal("My board", accepted);
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 			}
