@@ -1036,6 +1036,8 @@ namespace App
 		{
 			this.InitializeCells();
 			this.settingsReloaded?.Invoke(this, EventArgs.Empty);
+			if (SettingsSource.Default.refreshAfterReload && this.foundLetters.Count > 0)
+				this.OnSolveClick(sender, e);
 		}
 
 		private void OnLanguageChanged(object sender, EventArgs e)

@@ -63,6 +63,9 @@ namespace App
 			this.menuItem12.Image = Images.question;
 			this.menuItem12.Click += this.OnAboutClick;
 			this.openFileDialog.Filter = "Boards (*.board)|*.board|All files (*.*)|*.*";
+			this.timer1.Interval = 500;
+			this.timer1.Tick += this.OnStartTimerTick;
+			this.timer1.Enabled = true;
 			// MainForm2
 			this.Controls.Add(this.menuStrip);
 			this.MainMenuStrip = this.menuStrip;

@@ -77,6 +77,16 @@ namespace App
 			this.ApplyTexts();
 		}
 
+		/// <summary>
+		/// Once the window shows, the first start asks for the language and the pattern.
+		/// </summary>
+		private void OnStartTimerTick(object sender, EventArgs e)
+		{
+			this.timer1.Stop();
+			if (SettingsSource.Default.FirstTime)
+				this.OnChooserClick(sender, e);
+		}
+
 		private void OnNewBoardClick(object sender, EventArgs e)
 		{
 			this.NewBoard();

@@ -16,6 +16,7 @@ namespace WordBoard.Tests
 		{
 			SettingsSource.Default.GameLanguage = "En";
 			SettingsSource.Default.LastPattern = "Standart";
+			SettingsSource.Default.FirstTime = false;
 			MainForm2 main = new MainForm2();
 			main.Show();
 			return main;
