@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App;
 using Scrabble.Properties;
@@ -46,6 +47,18 @@ namespace WordBoard.Tests
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 				Assert.Equal(Color.FromArgb(1, 2, 3), SettingsSource.Default.TWColor);
 				Assert.Equal(Color.FromArgb(4, 5, 6), SettingsSource.Default.starCellColor);
+				// A first session that changes one colour: a restart reads it, and the defaults left alone.
+				Assembly runner = Assembly.GetEntryAssembly();
+				string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), runner.GetCustomAttribute<AssemblyCompanyAttribute>().Company);
+				foreach (string path in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories))
+					File.Delete(path);
+				SettingsSource first = new SettingsSource();
+				first.TWColor = Color.FromArgb(7, 8, 9);
+				first.Save();
+				SettingsSource restarted = new SettingsSource();
+				Assert.Equal(Color.FromArgb(7, 8, 9), restarted.TWColor);
+				Assert.Equal(Color.FromArgb(152, 186, 194), restarted.DLColor);
+				Assert.Equal("English", restarted.AppLanguage);
 			}
 			finally
 			{
