@@ -98,7 +98,7 @@ namespace WordBoard.Tests
 				Private.Get<ListBox>(form, "listBox1").SelectedItem = "TEA";
 				Private.Click(form, "OnMeaningClick");
 				HelpForm help = form.OwnedForms.OfType<HelpForm>().Single();
-				Assert.Equal("TEA", Private.Get<string>(help, "title"));
+				Assert.Contains("TEA", help.Text);
 				help.Close();
 			});
 		}
