@@ -185,9 +185,8 @@ namespace App
 			this.cbxPatterns.SelectionChangeCommitted += this.OnPatternCommitted;
 			this.panel12.Controls.AddRange(new Control[] { this.label9, this.lblLanguage, this.label10, this.lblPattern, this.cbxPatterns });
 			// panel9: the commands and the words found.
-			this.panel9.Location = new Point(476, 8);
-			this.panel9.Size = new Size(445, 596);
-			this.panel9.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.panel9.Dock = DockStyle.Fill;
+			this.panel9.Padding = new Padding(0, 8, 8, 8);
 			this.panel10.Dock = DockStyle.Top;
 			this.panel10.Height = 64;
 			Button[] commands = { this.button2, this.button3, this.button4, this.button5, this.button6, this.button7, this.button9, this.button10 };
@@ -245,9 +244,8 @@ namespace App
 			this.panel9.Controls.Add(this.panel11);
 			this.panel9.Controls.Add(this.panel10);
 			// panel2 holds the parts of the board on the left.
-			this.panel2.Location = new Point(0, 0);
-			this.panel2.Size = new Size(476, 612);
-			this.panel2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+			this.panel2.Dock = DockStyle.Left;
+			this.panel2.Width = 476;
 			this.panel2.Controls.AddRange(new Control[] { this.tlpColumnLetters, this.panel1, this.panel3, this.panel12 });
 			// Context menus
 			this.contextMenuStrip1.Items.Add(this.toolStripMenuItem1);

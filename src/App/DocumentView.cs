@@ -421,7 +421,7 @@ namespace App
 			// Must be on top
 			this.InitializeComponent();
 
-			// state must not be null, because GetLanguage and GetPattern are called on it below.
+			// state must not be null, because Language and Patterns are read from it below.
 			this.gameState = state;
 			this.boardLayout = new BoardLayout(state);
 			this.lblLanguage.Text = Convert.ToString(state.Language);
@@ -578,17 +578,20 @@ namespace App
 		}
 
 		/// <summary>
-		/// Keeps the last letter typed, upper-cased by the rules of the game language, where it
-		/// belongs to the game's alphabet; anything else leaves the box empty.
+		/// Keeps the last letter typed (the one before the caret, or the last of a text set in
+		/// code), upper-cased by the rules of the game language, where it belongs to the game's
+		/// alphabet; anything else leaves the box empty. The caret is left after the letter.
 		/// </summary>
 		private bool KeepLetter(TextBox box)
 		{
 			CultureInfo culture = this.gameState.Language == GameLanguage.Tr ? new CultureInfo("tr-TR") : CultureInfo.InvariantCulture;
 			string text = box.Text.ToUpper(culture);
-			string letter = text.Length > 0 && this.gameState.GetAlphabet().IndexOf(text[text.Length - 1]) >= 0 ? text.Substring(text.Length - 1) : String.Empty;
+			int end = box.SelectionStart > 0 ? box.SelectionStart : text.Length;
+			string letter = end > 0 && this.gameState.GetAlphabet().IndexOf(text[end - 1]) >= 0 ? text.Substring(end - 1, 1) : String.Empty;
 			if (box.Text == letter)
 				return true;
 			box.Text = letter;
+			box.SelectionStart = letter.Length;
 			return false;
 		}
 
@@ -644,8 +647,12 @@ namespace App
 			Grid grid;
 			using (FileStream stream = File.OpenRead(path))
 				grid = (Grid)new BinaryFormatter().Deserialize(stream);
-			this.ApplyPattern((GamePatterns)Enum.Parse(typeof(GamePatterns), grid.GamePattern));
+			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), grid.GamePattern);
+			// The board plays in the language it was saved in: its alphabet, values and word list.
+			this.gameState = new WordListLoader(GetPatternTable(pattern), (GameLanguage)Enum.Parse(typeof(GameLanguage), grid.GameLanguage));
+			this.ApplyPattern(pattern);
 			this.lblLanguage.Text = grid.GameLanguage;
+			this.InitializeWordList();
 			this.ResetBoardLetters();
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
@@ -736,6 +743,7 @@ namespace App
 				return null;
 			List<char> letters = new List<char>(rack);
 			int placed = 0;
+			int extra = 0;
 			bool joined = false;
 			for (int index = 0; index < word.Length; index++)
 			{
@@ -751,7 +759,8 @@ namespace App
 					return null;
 				placed++;
 				joined |= empty && c == startColumn && r == startRow;
-				// The word that the new letter makes across the line must be listed.
+				// The word that the new letter makes across the line must be listed; it scores as
+				// a word of its own.
 				string cross = word[index].ToString();
 				int before = 1, after = 1;
 				for (; Within(c - dr * before, r - dc * before) && board[r - dc * before, c - dr * before] != '_'; before++)
@@ -760,7 +769,11 @@ namespace App
 					cross += board[r + dc * after, c + dr * after];
 				if (cross.Length > 1 && !words.Contains(cross))
 					return null;
-				joined |= cross.Length > 1;
+				if (cross.Length > 1)
+				{
+					joined = true;
+					extra += this.gameState.GetCellValue(new CellInfo(new TableLayoutPanelCellPosition(c - dr * (before - 1), r - dc * (before - 1)), cross, dc == 1 ? PatternKind.Special : PatternKind.Standard, 0));
+				}
 			}
 			if (placed == 0 || !joined)
 				return null;
@@ -769,7 +782,7 @@ namespace App
 			CellInfo cell = new CellInfo(position, word, kind, 0);
 			cell = new CellInfo(position, word, kind, this.gameState.GetCellValue(cell));
 			cell.LetterUsage = placed;
-			cell.ExtraScore = placed == 7 ? 50 : 0;
+			cell.ExtraScore = extra + (placed == 7 ? 50 : 0);
 			return cell;
 		}
 

@@ -20,12 +20,14 @@ namespace App
 			this.titleLabel.Height = 28;
 			this.titleLabel.TextAlign = ContentAlignment.MiddleLeft;
 			this.titleLabel.Font = new Font(this.Font, FontStyle.Bold);
-			this.pictureBox.Location = new Point(8, 40);
-			this.pictureBox.Size = new Size(32, 32);
+			// The picture lies above the bar, as wide as it: the constructor centres the bar by the
+			// picture's width and puts its top half the picture's height below the middle.
+			this.pictureBox.Location = new Point(50, 32);
+			this.pictureBox.Size = new Size(200, 16);
 			this.pictureBox.Image = Images.loading;
-			this.messageLabel.Location = new Point(48, 48);
-			this.messageLabel.Size = new Size(240, 20);
 			this.progressBar.Size = new Size(200, 20);
+			this.messageLabel.Location = new Point(50, 80);
+			this.messageLabel.Size = new Size(200, 20);
 			this.cancelButton.Size = new Size(75, 26);
 			this.cancelButton.Click += this.OnCancelClick;
 			this.timer.Interval = 100;

@@ -137,10 +137,15 @@ namespace App
 				form.ShowDialog(this);
 		}
 
+		/// <summary>
+		/// Closes the board on view: under Mono ActiveDocument does not follow the tabs, while the
+		/// document pane's ActiveContent does.
+		/// </summary>
 		private void OnCloseBoardClick(object sender, EventArgs e)
 		{
-			if (this.dockPanel.ActiveDocument != null)
-				this.dockPanel.ActiveDocument.DockHandler.Close();
+			DockPane pane = this.dockPanel.ActiveDocumentPane;
+			if (pane != null && pane.ActiveContent != null)
+				pane.ActiveContent.DockHandler.Close();
 		}
 
 		private void OnCloseAllClick(object sender, EventArgs e)

@@ -130,7 +130,7 @@ namespace App
 
 		/// <summary>
 		/// The timer is released before the panel and whatever the disposing flag is; only
-		/// PanelDisposer receives the flag.
+		/// base.Dispose receives the flag.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
@@ -238,7 +238,8 @@ namespace App
 		}
 
 		/// <summary>
-		/// What the placement earns beside its word score: the bonus for using the whole rack.
+		/// What the placement earns beside its word score: the scores of the cross words it makes
+		/// and the bonus for using the whole rack.
 		/// </summary>
 		public int ScoreSum()
 		{
@@ -251,8 +252,8 @@ namespace App
 		}
 
 		/// <summary>
-		/// Position, Kind and Name go through their properties and the score through
-		/// CellScoreWriter; none of the arguments is checked here.
+		/// Position, Kind and Name go through their properties and the score into its field;
+		/// none of the arguments is checked here.
 		/// </summary>
 		public CellInfo(TableLayoutPanelCellPosition cellPosition, string cellName, PatternKind cellKind, int cellScore)
 		{

@@ -27,10 +27,17 @@ namespace App
 
 		private readonly GameLanguage language;
 
-		public WordListLoader(IGameSettings gameSettings)
+		public WordListLoader(IGameSettings gameSettings) : this(gameSettings, (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage))
+		{
+		}
+
+		/// <summary>
+		/// A loader for the game language given, as a saved board holds it.
+		/// </summary>
+		public WordListLoader(IGameSettings gameSettings, GameLanguage gameLanguage)
 		{
 			settings = gameSettings;
-			language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
+			language = gameLanguage;
 			wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(Language));
 			// words is static, so later loaders keep the first list even if their path differs; it
 			// reloads only when null or empty.

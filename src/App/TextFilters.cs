@@ -42,11 +42,17 @@ namespace App
         }
 
         /// <summary>
-        /// Sizes every column of the list to its contents.
+        /// Sizes every column of the list to the wider of its contents and its header.
         /// </summary>
         public static void Apply(ListView listView)
         {
-            listView.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+            foreach (ColumnHeader column in listView.Columns)
+            {
+                column.AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+                int width = column.Width;
+                column.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+                column.Width = Math.Max(width, column.Width);
+            }
         }
     }
 }

@@ -21,17 +21,17 @@ namespace App
 
 		private void ApplyTexts()
 		{
-			this.Text = "Word List";
-			this.groupBox1.Text = "Search";
-			this.groupBox2.Text = "Words";
-			this.radioButton1.Text = "Starts with";
-			this.radioButton2.Text = "Ends with";
-			this.radioButton3.Text = "Contains";
-			this.radioButton4.Text = "Made of these letters";
-			this.button1.Text = "Search";
-			this.menuItem1.Text = "Copy";
-			this.menuItem2.Text = "Meaning";
-			this.label1.Text = "Found:";
+			this.Text = Localizer.Translate("Word List");
+			this.groupBox1.Text = Localizer.Translate("Search");
+			this.groupBox2.Text = Localizer.Translate("Words");
+			this.radioButton1.Text = Localizer.Translate("Starts with");
+			this.radioButton2.Text = Localizer.Translate("Ends with");
+			this.radioButton3.Text = Localizer.Translate("Contains");
+			this.radioButton4.Text = Localizer.Translate("Made of these letters");
+			this.button1.Text = Localizer.Translate("Search");
+			this.menuItem1.Text = Localizer.Translate("Copy");
+			this.menuItem2.Text = Localizer.Translate("Meaning");
+			this.label1.Text = Localizer.Translate("Found:");
 		}
 
 		private void OnLanguageChanged(object sender, EventArgs e)

@@ -107,8 +107,8 @@ namespace App
 		}
 
 		/// <summary>
-		/// Shows the flag of the saved game language (no flag art exists: the Kelimelik and
-		/// scrabble pictures stand in) and the picture of the saved pattern.
+		/// Shows the flag of the saved game language (no flag art exists: two board pictures stand
+		/// in for the Turkish and the English flag) and the picture of the saved pattern.
 		/// </summary>
 		private void ArrangeImages()
 		{
@@ -146,12 +146,12 @@ namespace App
 		/// </summary>
 		private void OnLanguageChanged(object sender, EventArgs e)
 		{
-			this.Text = "Language and pattern";
-			this.grpInitialLetters.Text = "Game language";
-			this.grpBoardPatterns.Text = "Board pattern";
-			this.lblColumnPattern.Text = "Pattern:";
-			this.cbxOptions.Text = "Show this at start";
-			this.btnExit.Text = "Close";
+			this.Text = Localizer.Translate("Language and pattern");
+			this.grpInitialLetters.Text = Localizer.Translate("Game language");
+			this.grpBoardPatterns.Text = Localizer.Translate("Board pattern");
+			this.lblColumnPattern.Text = Localizer.Translate("Pattern:");
+			this.cbxOptions.Text = Localizer.Translate("Show this at start");
+			this.btnExit.Text = Localizer.Translate("Close");
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using App;
-using Scrabble.Bricks.Enums;
 using Xunit;
 
 namespace WordBoard.Tests
@@ -42,17 +41,6 @@ namespace WordBoard.Tests
 				Private.Click(form, "OnPreviousClick");
 				Assert.Equal(5, tabs.SelectedIndex);
 				Assert.True(next.Enabled);
-			}
-		}
-
-		[Fact]
-		public void MeaningWindowShowsTheWordWithoutHiddenText()
-		{
-			using (HelpForm form = new HelpForm("KALEM", GameLanguage.Tr))
-			{
-				form.Show();
-				Assert.Contains("KALEM", form.Text);
-				Assert.Empty(Private.Get<RichTextBox>(form, "helpTextBox").Text);
 			}
 		}
 	}

@@ -24,6 +24,12 @@ namespace WordBoard.Tests
 			Assert.Equal(SettingsSource.Default.cellForeColor, cell.ForeColor);
 			cell.Text = "İk";
 			Assert.Equal("K", cell.Text);
+			// Typed as a user types: at the caret, over the letter the cell holds.
+			cell.SelectedText = "a";
+			Assert.Equal("A", cell.Text);
+			cell.SelectionStart = 0;
+			cell.SelectedText = "b";
+			Assert.Equal("B", cell.Text);
 			cell.Text = "7";
 			Assert.Equal(string.Empty, cell.Text);
 			Assert.Equal('_', Private.Get<char[,]>(view, "cornerOfBoard")[4, 3]);
@@ -103,10 +109,10 @@ namespace WordBoard.Tests
 		}
 
 		[Fact]
-		public void SavedBoardLoadsBackWhole()
+		public void SavedBoardLoadsBackWholeInItsOwnLanguage()
 		{
 			DocumentPanel panel;
-			DocumentView view = Private.NewBoard("En", out panel);
+			DocumentView view = Private.NewBoard("Tr", out panel);
 			for (int col = 0; col < 5; col++)
 				Private.Cell(view, 5 + col, 7).Text = "HELLO"[col].ToString();
 			Private.Get<TextBox>(view, "txtTray1").Text = "A";
@@ -127,6 +133,9 @@ namespace WordBoard.Tests
 			Assert.Equal(3, Private.Get<BoardLayout>(loaded, "boardLayout").StarColumn);
 			Assert.Equal(9, Private.Get<BoardLayout>(loaded, "boardLayout").StarRow);
 			Assert.Equal(GamePatterns.Literati, Private.Get<IGameState>(loaded, "gameState").Patterns);
+			Assert.Equal(GameLanguage.Tr, Private.Get<IGameState>(loaded, "gameState").Language);
+			Private.Cell(loaded, 0, 0).Text = "i";
+			Assert.Equal("İ", Private.Cell(loaded, 0, 0).Text);
 			Assert.Equal("Saved", loaded.Title);
 			Assert.Equal(path, loaded.LastPath);
 			Assert.Contains("Saved", other.Text);

@@ -23,13 +23,16 @@ namespace WordBoard.Tests
 		}
 
 		[Fact]
-		public void NewBoardCommandDocksEachBoardAsATab()
+		public void NewBoardCommandDocksEachBoardAsATabAndCloseBoardClosesTheOneOnView()
 		{
 			using (MainForm2 main = Start())
 			{
+				DocumentPanel first = main.NewBoard();
 				Private.Click(main, "OnNewBoardClick");
-				Private.Click(main, "OnNewBoardClick");
-				Assert.Equal(2, Private.Get<DockPanel>(main, "dockPanel").DocumentsCount);
+				DockPanel dockPanel = Private.Get<DockPanel>(main, "dockPanel");
+				Assert.Equal(2, dockPanel.DocumentsCount);
+				Private.Click(main, "OnCloseBoardClick");
+				Assert.Same(first, dockPanel.DocumentsToArray()[0]);
 			}
 		}
 

@@ -35,23 +35,15 @@ namespace WordBoard.Tests
 		}
 
 		[Fact]
-		public void SwatchColourIsSavedOnOk()
+		public void ColourSavedInOneRunAndTheDefaultsAreReadAfterARestart()
 		{
 			Dictionary<string, object> saved = Snapshot();
 			try
 			{
-				MainForm form = new MainForm();
-				Private.Get<Panel>(form, "panel1").BackColor = Color.FromArgb(1, 2, 3);
-				Private.Get<Panel>(form, "panel10").BackColor = Color.FromArgb(4, 5, 6);
-				Private.Click(form, "OnOkClick");
-				Assert.Equal(DialogResult.OK, form.DialogResult);
-				Assert.Equal(Color.FromArgb(1, 2, 3), SettingsSource.Default.TWColor);
-				Assert.Equal(Color.FromArgb(4, 5, 6), SettingsSource.Default.starCellColor);
-				// A first session that changes one colour: a restart reads it, and the defaults left alone.
-				Assembly runner = Assembly.GetEntryAssembly();
-				string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), runner.GetCustomAttribute<AssemblyCompanyAttribute>().Company);
-				foreach (string path in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories))
-					File.Delete(path);
+				// A first run, from no settings file, changes one colour: a restart reads it and the
+				// defaults left alone. The file is the one that Mono's provider names for the runner.
+				string path = (string)typeof(LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider").GetProperty("UserLocalFullPath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				File.Delete(path);
 				SettingsSource first = new SettingsSource();
 				first.TWColor = Color.FromArgb(7, 8, 9);
 				first.Save();

@@ -82,6 +82,14 @@ namespace WordBoard.Tests
 			// ES below AT would make AE and TS down, and TS is not listed; ES that puts S below A makes AS.
 			Assert.DoesNotContain("ES H9 Standard", names);
 			Assert.Contains("ES G9 Standard", names);
+			// Each cross word scores as a word: AN below TO makes TA and ON, 2 + 2 + 2.
+			Private.Click(view, "OnClearBoardClick");
+			Private.Cell(view, 7, 7).Text = "T";
+			Private.Cell(view, 8, 7).Text = "O";
+			Private.Get<TextBox>(view, "txtTray1").Text = "A";
+			Private.Get<TextBox>(view, "txtTray2").Text = "N";
+			ListViewItem an = Solve(view).First(row => row.Text == "AN" && row.SubItems[3].Text == "H9" && ((CellInfo)row.Tag).Kind == PatternKind.Standard);
+			Assert.Equal("6", an.SubItems[1].Text);
 			Assert.All(found, cell => Assert.True(cell.LetterUsage > 0 && cell.LetterUsage <= 2));
 			Private.Click(view, "OnClearBoardClick");
 			Private.Cell(view, 0, 0).Text = "A";

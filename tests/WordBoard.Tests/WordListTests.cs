@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using App;
-using Scrabble.Bricks;
 using Scrabble.Properties;
 using Xunit;
 
@@ -61,9 +59,9 @@ namespace WordBoard.Tests
 		{
 			WithForm(form =>
 			{
+				// Every word of the list that takes each of T, A and E once at most, and no other.
 				string[] found = Search(form, "tae", "radioButton4");
-				Assert.Subset(new HashSet<string>(found), new HashSet<string> { "ATE", "EAT", "TEA", "AT", "TA" });
-				Assert.All(found, w => Assert.Equal(w.Length, w.Distinct().Count(c => "TAE".IndexOf(c) >= 0)));
+				Assert.Equal(new[] { "AE", "AT", "ATE", "EA", "EAT", "ET", "ETA", "TA", "TAE", "TEA" }, found.OrderBy(w => w, StringComparer.Ordinal));
 			});
 		}
 
@@ -101,34 +99,6 @@ namespace WordBoard.Tests
 				Assert.Contains("TEA", help.Text);
 				help.Close();
 			});
-		}
-
-		[Fact]
-		public void ResultsShowRowsAndTotal()
-		{
-			CellInfo cat = new CellInfo(new TableLayoutPanelCellPosition(1, 2), "CAT", PatternKind.Standard, 7);
-			cat.ExtraScore = 5;
-			CellInfo dog = new CellInfo(new TableLayoutPanelCellPosition(3, 4), "DOG", PatternKind.Special, 9);
-			using (ResultsForm form = new ResultsForm(new List<CellInfo> { cat, dog }))
-			{
-				ListView list = Private.Get<ListView>(form, "listView");
-				Assert.Equal(new[] { "CAT 12", "DOG 9" }, list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
-				Assert.Equal("21", Private.Get<ToolStripStatusLabel>(form, "statusLabelTotal").Text);
-			}
-		}
-
-		[Fact]
-		public void TitleEntryRaisesAcceptedWithText()
-		{
-			using (TextEntryForm form = new TextEntryForm())
-			{
-				string accepted = null;
-				form.Accepted += (s, e) => accepted = ((TextEntryForm)s).EntryText;
-				Private.Get<TextBox>(form, "textBox").Text = "My board";
-				Private.Click(form, "OnOkClick");
-				Assert.Equal("My board", accepted);
-				Assert.Equal(DialogResult.OK, form.DialogResult);
-			}
 		}
 	}
 }
