@@ -473,7 +473,10 @@ namespace App
 		public static IGameSettings GetPatternTable(GamePatterns pattern)
 		{
 			IGameSettings[] tables = { new LetterValueTable(), new PatternValueTable(), new LanguageValueTable(), new LetterGroupTableA(), new LetterGroupTableB(), new LetterGroupTableC(), new LetterClassTable(), new LetterKindTable(), new DemoDocument(), new ScoreDocument(), new TileSetOne(), new TileSetTwo() };
-			return Array.Find(tables, table => table.GetGamePatterns() == pattern);
+			foreach (IGameSettings table in tables)
+				if (table.GetGamePatterns() == pattern)
+					return table;
+			return null;
 		}
 
 		public void AddFirstHandler(EventHandler handler)
@@ -497,7 +500,7 @@ namespace App
 		public void Initialize()
 		{
 			SettingsSource.Default.SettingsSaving += this.OnSettingsSaving;
-			this.Disposed += delegate { SettingsSource.Default.SettingsSaving -= this.OnSettingsSaving; };
+			this.Disposed += this.OnViewDisposed;
 			this.InitializeCells();
 		}
 
@@ -631,7 +634,8 @@ namespace App
 			grid.GameLanguage = this.gameState.Language.ToString();
 			grid.board = (char[,])this.cornerOfBoard.Clone();
 			grid.myLetters = this.GetRackLetters();
-			grid.title = this.Title ?? String.Empty;
+			if (this.Title != null)
+				grid.title = this.Title;
 			grid.starColumn = this.boardLayout.StarColumn;
 			grid.starRow = this.boardLayout.StarRow;
 			using (FileStream stream = File.Create(path))
@@ -667,7 +671,8 @@ namespace App
 			this.boardLayout.StarRow = grid.starRow;
 			this.InitializeCells();
 			this.LastPath = path;
-			this.settingsReloaded?.Invoke(this, EventArgs.Empty);
+			if (this.settingsReloaded != null)
+				this.settingsReloaded(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -913,14 +918,17 @@ namespace App
 			using (TextEntryForm form = new TextEntryForm())
 			{
 				form.EntryText = this.Title;
-				form.Accepted += delegate
-				{
-					this.Title = form.EntryText;
-					this.textBox1.Text = this.Title;
-					this.flickBoardItem?.Invoke(this, EventArgs.Empty);
-				};
+				form.Accepted += this.OnTitleAccepted;
 				form.ShowDialog(this);
 			}
+		}
+
+		private void OnTitleAccepted(object sender, EventArgs e)
+		{
+			this.Title = ((TextEntryForm)sender).EntryText;
+			this.textBox1.Text = this.Title;
+			if (this.flickBoardItem != null)
+				this.flickBoardItem(this, EventArgs.Empty);
 		}
 
 		private void OnSaveClick(object sender, EventArgs e)
@@ -948,10 +956,15 @@ namespace App
 			this.IsRunning = true;
 			this.loadingPanel = new LoadingPanel();
 			this.loadingPanel.Location = new Point((this.Width - this.loadingPanel.Width) / 2, (this.Height - this.loadingPanel.Height) / 2);
-			this.loadingPanel.Completed += delegate { this.backgroundWorker1.CancelAsync(); };
+			this.loadingPanel.Completed += this.OnSearchCancelled;
 			this.Controls.Add(this.loadingPanel);
 			this.loadingPanel.BringToFront();
 			this.backgroundWorker1.RunWorkerAsync(new object[] { this.cornerOfBoard.Clone(), this.GetRackLetters() });
+		}
+
+		private void OnSearchCancelled(object sender, EventArgs e)
+		{
+			this.backgroundWorker1.CancelAsync();
 		}
 
 		private void OnSearchWork(object sender, DoWorkEventArgs e)
@@ -1021,12 +1034,13 @@ namespace App
 				for (int col = 0; col < 15; col++)
 					if (before[row, col] == '_' && this.cornerOfBoard[row, col] != '_')
 					{
-						TextBox used = tray.Find(box => box.Text == this.cornerOfBoard[row, col].ToString());
-						if (used != null)
-						{
-							used.Text = String.Empty;
-							tray.Remove(used);
-						}
+						foreach (TextBox box in tray)
+							if (box.Text == this.cornerOfBoard[row, col].ToString())
+							{
+								box.Text = String.Empty;
+								tray.Remove(box);
+								break;
+							}
 						this.PaintCell(col, row, false);
 					}
 			this.ShowResults(new List<CellInfo>());
@@ -1048,7 +1062,8 @@ namespace App
 		private void OnSettingsSaving(object sender, CancelEventArgs e)
 		{
 			this.InitializeCells();
-			this.settingsReloaded?.Invoke(this, EventArgs.Empty);
+			if (this.settingsReloaded != null)
+				this.settingsReloaded(this, EventArgs.Empty);
 			if (SettingsSource.Default.refreshAfterReload && this.foundLetters.Count > 0)
 				this.OnSolveClick(sender, e);
 		}
@@ -1056,7 +1071,13 @@ namespace App
 		private void OnLanguageChanged(object sender, EventArgs e)
 		{
 			this.ApplyTexts();
-			this.languageChanged?.Invoke(this, EventArgs.Empty);
+			if (this.languageChanged != null)
+				this.languageChanged(this, EventArgs.Empty);
+		}
+
+		private void OnViewDisposed(object sender, EventArgs e)
+		{
+			SettingsSource.Default.SettingsSaving -= this.OnSettingsSaving;
 		}
 
 		#endregion

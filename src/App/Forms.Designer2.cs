@@ -143,13 +143,13 @@ namespace App
 		/// </summary>
 		private string GetTitle()
 		{
-			string title = Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyTitleAttribute>()?.Title;
+			string title = Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyTitleAttribute>().Title;
 			return string.IsNullOrEmpty(title) ? Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location) : title;
 		}
 
 		private string GetProduct()
 		{
-			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyProductAttribute>()?.Product ?? string.Empty;
+			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyProductAttribute>().Product;
 		}
 
 		private string GetVersion()
@@ -159,17 +159,17 @@ namespace App
 
 		private string GetCopyright()
 		{
-			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyCopyrightAttribute>()?.Copyright ?? string.Empty;
+			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright;
 		}
 
 		private string GetCompany()
 		{
-			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyCompanyAttribute>()?.Company ?? string.Empty;
+			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyCompanyAttribute>().Company;
 		}
 
 		private string GetDescription()
 		{
-			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyDescriptionAttribute>()?.Description ?? string.Empty;
+			return Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyDescriptionAttribute>().Description;
 		}
 
 		private IContainer components;

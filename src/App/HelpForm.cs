@@ -34,7 +34,12 @@ namespace App
 			/// </summary>
 			public bool MatchesTitle(XElement element)
 			{
-				return string.Equals((string)element.Attribute("title") ?? (string)element.Element("title"), this.Title, StringComparison.OrdinalIgnoreCase);
+				string title = (string)element.Attribute("title");
+				if (title == null)
+				{
+					title = (string)element.Element("title");
+				}
+				return string.Equals(title, this.Title, StringComparison.OrdinalIgnoreCase);
 			}
 		}
 	}

@@ -42,7 +42,10 @@ namespace App
 
 		private void OnCancelClick(object sender, EventArgs e)
 		{
-			completedHandler?.Invoke(this, EventArgs.Empty);
+			if (completedHandler != null)
+			{
+				completedHandler(this, EventArgs.Empty);
+			}
 		}
 	}
 }

@@ -34,7 +34,8 @@ namespace App
 		{
 			try
 			{
-				return resourceManager.GetString(key, culture) ?? key;
+				string text = resourceManager.GetString(key, culture);
+				return text == null ? key : text;
 			}
 			catch (MissingManifestResourceException)
 			{
@@ -72,7 +73,10 @@ namespace App
 			AppLanguage language = (AppLanguage)Enum.Parse(typeof(AppLanguage), SettingsSource.Default.AppLanguage);
 			culture = new CultureInfo(GetCultureName(language));
 			Thread.CurrentThread.CurrentUICulture = culture;
-			languageChanged?.Invoke(null, EventArgs.Empty);
+			if (languageChanged != null)
+			{
+				languageChanged(null, EventArgs.Empty);
+			}
 		}
 
 		public static string GetCultureName(AppLanguage language)

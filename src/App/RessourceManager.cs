@@ -127,8 +127,14 @@ namespace App
 
 		public int GetLetterCount(char letter)
 		{
-			LetterTile tile = Tiles.Find(t => t.Character == letter);
-			return tile == null ? 0 : tile.Count;
+			foreach (LetterTile tile in Tiles)
+			{
+				if (tile.Character == letter)
+				{
+					return tile.Count;
+				}
+			}
+			return 0;
 		}
 
 		public int GetLetterValue(string word)
