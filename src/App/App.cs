@@ -679,6 +679,7 @@ namespace App
 		{
 			if (disposing)
 			{
+				Localizer.LanguageChanged -= new EventHandler(this.OnLanguageChanged);
 				if (components != null)
 				{
 					ComponentDisposer.Dispose(components);

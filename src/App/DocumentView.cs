@@ -458,8 +458,8 @@ namespace App
 			this.lstWords.ListViewItemSorter = this.itemComparer;
 			this.InitializeWordList();
 
-			// Subscribed last, once all controls are set up. The event is static, so it keeps this
-			// view reachable for as long as the handler stays attached.
+			// Subscribed last, once all controls are set up. The event is static, so Dispose detaches
+			// the handler, else it would keep this view reachable.
 			Localizer.LanguageChanged += this.OnLanguageChanged;
 		}
 
@@ -1091,6 +1091,7 @@ namespace App
 			// base.Dispose must still run in every case.
 			if (disposing)
 			{
+				Localizer.LanguageChanged -= this.OnLanguageChanged;
 				if (components != null)
 				{
 					components.Dispose();

@@ -36,6 +36,9 @@ namespace App
 			}
 			// A width of -2 autosizes the column to fit the wider of header and contents.
 			this.listView.Columns[1].Width = -2;
+			// Rows sort by score, lowest first; a click on the score header reverses them.
+			this.comparer.Order = SortOrder.Ascending;
+			this.listView.ListViewItemSorter = this.comparer;
 			this.listView.Sort();
 			TextFilters.Apply(this.listView);
 			this.statusLabelTotal.Text = num.ToString();

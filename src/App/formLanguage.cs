@@ -76,6 +76,7 @@ namespace App
 		{
 			if (disposing)
 			{
+				Localizer.LanguageChanged -= this.OnLanguageChanged;
 				if (components != null)
 				{
 					components.Dispose();

@@ -90,7 +90,7 @@ namespace WordBoard.Tests
 		}
 
 		[Fact]
-		public void BoardEventsReachTheTabAndLanguageChangeReappliesTexts()
+		public void BoardEventsReachTheTabAndLanguageChangeReappliesTheTextsOfOpenWindows()
 		{
 			using (MainForm2 main = Start())
 			{
@@ -108,6 +108,20 @@ namespace WordBoard.Tests
 				Assert.Equal("&New board", Private.Get<ToolStripMenuItem>(main, "menuItem2").Text);
 				Assert.Equal("Solve", Private.Get<Button>(view, "button1").Text);
 				Assert.Contains("Night", panel.Text);
+				// Closed windows no longer follow the language.
+				panel.Close();
+				formLanguage chooser = new formLanguage();
+				chooser.Dispose();
+				WordListForm words = new WordListForm();
+				words.Dispose();
+				Private.Get<Button>(view, "button1").Text = "x";
+				chooser.Text = "x";
+				words.Text = "x";
+				Localizer.ChangeLanguage();
+				Assert.True(view.IsDisposed);
+				Assert.Equal("x", Private.Get<Button>(view, "button1").Text);
+				Assert.Equal("x", chooser.Text);
+				Assert.Equal("x", words.Text);
 			}
 		}
 	}

@@ -144,6 +144,8 @@ namespace WordBoard.Tests
 			ListView list = Private.Get<ListView>(results, "listView");
 			Assert.Equal(rows.Count, list.Items.Count);
 			Assert.Equal(rows.Sum(row => int.Parse(row.SubItems[1].Text)).ToString(), Private.Get<ToolStripStatusLabel>(results, "statusLabelTotal").Text);
+			List<int> scores = list.Items.Cast<ListViewItem>().Select(row => int.Parse(row.SubItems[1].Text)).ToList();
+			Assert.Equal(scores.OrderBy(score => score), scores);
 			results.Close();
 		}
 
