@@ -67,7 +67,7 @@ namespace App
 			IsLanguageLocked = false;
 			// The stored setting is parsed as an AppLanguage name, so it must match one of that
 			// enum's members.
-			AppLanguage language = (AppLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(AppLanguage).TypeHandle), LanguageSource.GetLanguage(SettingsSource.GetSettings()));
+			AppLanguage language = (AppLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(AppLanguage).TypeHandle), LanguageSource.GetLanguage(Settings.GetSettings()));
 			string cultureName = GetCultureName(language);
 			culture = CultureFactory.Create(cultureName);
 			resourceManager = ResourceManagerFactory.Create(EmbeddedData.Lookup(74), ResourceBaseNameResolver.Resolve(TypeResolver.Resolve(typeof(MainForm2).TypeHandle)));
@@ -664,7 +664,7 @@ namespace App
 			// InitializeControls runs after InitializeComponent, which creates the controls it
 			// adjusts.
 			this.InitializeControls();
-			GameLanguage language = (GameLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(GameLanguage).TypeHandle), GameLanguageSource.GetLanguage(SettingsSource.GetSettings()));
+			GameLanguage language = (GameLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(GameLanguage).TypeHandle), GameLanguageSource.GetLanguage(Settings.GetSettings()));
 			// The path combines the data directory with the word list file name for the saved game
 			// language.
 			this.wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(language));

@@ -499,7 +499,7 @@ namespace App
 		/// </summary>
 		public void Initialize()
 		{
-			SettingsSource.Default.SettingsSaving += this.OnSettingsSaving;
+			Settings.Default.SettingsSaving += this.OnSettingsSaving;
 			this.Disposed += this.OnViewDisposed;
 			this.InitializeCells();
 		}
@@ -524,11 +524,11 @@ namespace App
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
 					this.PaintCell(col, row, false);
-			this.panel4.BackColor = SettingsSource.Default.TWColor;
-			this.panel5.BackColor = SettingsSource.Default.DWColor;
-			this.panel6.BackColor = SettingsSource.Default.TLColor;
-			this.panel7.BackColor = SettingsSource.Default.DLColor;
-			this.panel8.BackColor = SettingsSource.Default.starCellColor;
+			this.panel4.BackColor = Settings.Default.TWColor;
+			this.panel5.BackColor = Settings.Default.DWColor;
+			this.panel6.BackColor = Settings.Default.TLColor;
+			this.panel7.BackColor = Settings.Default.DLColor;
+			this.panel8.BackColor = Settings.Default.starCellColor;
 		}
 
 		/// <summary>
@@ -545,31 +545,31 @@ namespace App
 		{
 			Control cell = this.tlpColumnLetters.GetControlFromPosition(col, row);
 			object level = this.boardLayout.GetLevel(col, row);
-			cell.ForeColor = SettingsSource.Default.cellForeColor;
+			cell.ForeColor = Settings.Default.cellForeColor;
 			this.toolTips.SetToolTip(cell, level == null ? null : this.boardLayout.GetLabel((ScoreLevel)level));
 			if (preview)
-				cell.BackColor = SettingsSource.Default.previewCellColor;
+				cell.BackColor = Settings.Default.previewCellColor;
 			else if (this.cornerOfBoard[row, col] != '_')
-				cell.BackColor = SettingsSource.Default.fullCellColor;
+				cell.BackColor = Settings.Default.fullCellColor;
 			else if (col == this.boardLayout.StarColumn && row == this.boardLayout.StarRow)
-				cell.BackColor = SettingsSource.Default.starCellColor;
+				cell.BackColor = Settings.Default.starCellColor;
 			else if (level == null)
-				cell.BackColor = SettingsSource.Default.defaultCellColor;
+				cell.BackColor = Settings.Default.defaultCellColor;
 			else
 			{
 				switch ((ScoreLevel)level)
 				{
 					case ScoreLevel.TripleWord:
-						cell.BackColor = SettingsSource.Default.TWColor;
+						cell.BackColor = Settings.Default.TWColor;
 						break;
 					case ScoreLevel.DoubleWord:
-						cell.BackColor = SettingsSource.Default.DWColor;
+						cell.BackColor = Settings.Default.DWColor;
 						break;
 					case ScoreLevel.TripleLetter:
-						cell.BackColor = SettingsSource.Default.TLColor;
+						cell.BackColor = Settings.Default.TLColor;
 						break;
 					default:
-						cell.BackColor = SettingsSource.Default.DLColor;
+						cell.BackColor = Settings.Default.DLColor;
 						break;
 				}
 			}
@@ -688,8 +688,8 @@ namespace App
 			this.boardLayout.StarRow = starRow;
 			this.lblPattern.Text = pattern.ToString();
 			this.cbxPatterns.SelectedIndex = Convert.ToInt32(pattern);
-			SettingsSource.Default.LastPattern = pattern.ToString();
-			SettingsSource.Default.Save();
+			Settings.Default.LastPattern = pattern.ToString();
+			Settings.Default.Save();
 		}
 
 		/// <summary>
@@ -732,7 +732,7 @@ namespace App
 						worker.ReportProgress(done * 100 / this.wordsList.Count);
 				}
 			};
-			if (SettingsSource.Default.useParallel)
+			if (Settings.Default.useParallel)
 				Parallel.ForEach(this.wordsList, search);
 			else
 				this.wordsList.ForEach(search);
@@ -1044,7 +1044,7 @@ namespace App
 						this.PaintCell(col, row, false);
 					}
 			this.ShowResults(new List<CellInfo>());
-			if (SettingsSource.Default.refreshAfterSync)
+			if (Settings.Default.refreshAfterSync)
 				this.OnSolveClick(sender, e);
 		}
 
@@ -1064,7 +1064,7 @@ namespace App
 			this.InitializeCells();
 			if (this.settingsReloaded != null)
 				this.settingsReloaded(this, EventArgs.Empty);
-			if (SettingsSource.Default.refreshAfterReload && this.foundLetters.Count > 0)
+			if (Settings.Default.refreshAfterReload && this.foundLetters.Count > 0)
 				this.OnSolveClick(sender, e);
 		}
 
@@ -1077,7 +1077,7 @@ namespace App
 
 		private void OnViewDisposed(object sender, EventArgs e)
 		{
-			SettingsSource.Default.SettingsSaving -= this.OnSettingsSaving;
+			Settings.Default.SettingsSaving -= this.OnSettingsSaving;
 		}
 
 		#endregion

@@ -173,7 +173,7 @@ namespace App
 
 	internal static class GameLanguageSource
 	{
-		public static string GetLanguage(SettingsSource settings)
+		public static string GetLanguage(Settings settings)
 		{
 			return settings.GameLanguage;
 		}
@@ -205,7 +205,7 @@ namespace App
 
 	internal static class LanguageSource
 	{
-		public static string GetLanguage(SettingsSource settings)
+		public static string GetLanguage(Settings settings)
 		{
 			return settings.AppLanguage;
 		}
@@ -366,9 +366,9 @@ namespace App
 
 	internal static class SettingsFactory
 	{
-		public static SettingsSource Create()
+		public static Settings Create()
 		{
-			return new SettingsSource();
+			return new Settings();
 		}
 	}
 

@@ -70,7 +70,7 @@ namespace App
 
 		public static void ChangeLanguage()
 		{
-			AppLanguage language = (AppLanguage)Enum.Parse(typeof(AppLanguage), SettingsSource.Default.AppLanguage);
+			AppLanguage language = (AppLanguage)Enum.Parse(typeof(AppLanguage), Settings.Default.AppLanguage);
 			culture = new CultureInfo(GetCultureName(language));
 			Thread.CurrentThread.CurrentUICulture = culture;
 			if (languageChanged != null)

@@ -34,7 +34,7 @@ namespace App
 			}
 			// Enum.Parse is case-sensitive here and throws ArgumentException when the saved
 			// setting is not a GameLanguage member name. That stops the form from being built.
-			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
+			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), Settings.Default.GameLanguage);
 			// The word list file follows the saved game language, not whatever the combo box shows
 			// later.
 			this.wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(language));
@@ -58,7 +58,7 @@ namespace App
 		/// </summary>
 		private void LoadSettings()
 		{
-			SettingsSource settings = SettingsSource.Default;
+			Settings settings = Settings.Default;
 			this.panel1.BackColor = settings.TWColor;
 			this.panel2.BackColor = settings.TLColor;
 			this.panel3.BackColor = settings.DWColor;
@@ -100,7 +100,7 @@ namespace App
 		/// </summary>
 		private void OnOkClick(object sender, EventArgs e)
 		{
-			SettingsSource settings = SettingsSource.Default;
+			Settings settings = Settings.Default;
 			settings.TWColor = this.panel1.BackColor;
 			settings.TLColor = this.panel2.BackColor;
 			settings.DWColor = this.panel3.BackColor;
@@ -137,7 +137,7 @@ namespace App
 		/// </summary>
 		private void OnAddWordClick(object sender, EventArgs e)
 		{
-			CultureInfo culture = SettingsSource.Default.GameLanguage == GameLanguage.Tr.ToString() ? new CultureInfo("tr-TR") : CultureInfo.InvariantCulture;
+			CultureInfo culture = Settings.Default.GameLanguage == GameLanguage.Tr.ToString() ? new CultureInfo("tr-TR") : CultureInfo.InvariantCulture;
 			string word = this.textBoxWord.Text.Trim().ToUpper(culture);
 			if (word.Length == 0 || this.words.Contains(word))
 			{

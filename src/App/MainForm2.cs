@@ -42,7 +42,7 @@ namespace App
 
 		private IGameState CreateGameState()
 		{
-			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), SettingsSource.Default.LastPattern);
+			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), Settings.Default.LastPattern);
 			return new WordListLoader(DocumentView.GetPatternTable(pattern));
 		}
 
@@ -83,7 +83,7 @@ namespace App
 		private void OnStartTimerTick(object sender, EventArgs e)
 		{
 			this.timer1.Stop();
-			if (SettingsSource.Default.FirstTime)
+			if (Settings.Default.FirstTime)
 				this.OnChooserClick(sender, e);
 		}
 

@@ -41,7 +41,7 @@ namespace App
 
 		private static GameLanguage GetLanguage()
 		{
-			return (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
+			return (GameLanguage)Enum.Parse(typeof(GameLanguage), Settings.Default.GameLanguage);
 		}
 
 		/// <summary>

@@ -27,7 +27,7 @@ namespace App
 
 		private readonly GameLanguage language;
 
-		public WordListLoader(IGameSettings gameSettings) : this(gameSettings, (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage))
+		public WordListLoader(IGameSettings gameSettings) : this(gameSettings, (GameLanguage)Enum.Parse(typeof(GameLanguage), Settings.Default.GameLanguage))
 		{
 		}
 

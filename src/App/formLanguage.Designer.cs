@@ -63,7 +63,7 @@ namespace App
 			this.pbxPattern.Size = new Size(320, 140);
 			this.pbxPattern.SizeMode = PictureBoxSizeMode.Zoom;
 			// The option mirrors the FirstTime setting and saves it when it changes.
-			this.cbxOptions.Checked = SettingsSource.Default.FirstTime;
+			this.cbxOptions.Checked = Settings.Default.FirstTime;
 			this.cbxOptions.Location = new Point(8, 296);
 			this.cbxOptions.Name = "cbxOptions";
 			this.cbxOptions.Size = new Size(200, 24);

@@ -48,22 +48,22 @@ namespace App
             }
 
 			// Enum.Parse throws if the saved name is not a member of the enum.
-			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), SettingsSource.Default.GameLanguage);
+			GameLanguage language = (GameLanguage)Enum.Parse(typeof(GameLanguage), Settings.Default.GameLanguage);
             this.cbxLanguage.SelectedIndex = Convert.ToInt32(language);
 
-			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), SettingsSource.Default.LastPattern);
+			GamePatterns pattern = (GamePatterns)Enum.Parse(typeof(GamePatterns), Settings.Default.LastPattern);
             this.cbxPattern.SelectedIndex = Convert.ToInt32(pattern);
 
 			// Kept so Localizer.ChangeLanguage runs only when the culture-based choice differs
 			// from the stored one.
-			string firstSave = SettingsSource.Default.AppLanguage;
+			string firstSave = Settings.Default.AppLanguage;
 			// Every other culture falls back to English.
 			if (Thread.CurrentThread.CurrentCulture.Name == EmbeddedData.Lookup(7208))
-				SettingsSource.Default.AppLanguage = AppLanguage.Turkce.ToString();
+				Settings.Default.AppLanguage = AppLanguage.Turkce.ToString();
 			else
-				SettingsSource.Default.AppLanguage = AppLanguage.English.ToString();
+				Settings.Default.AppLanguage = AppLanguage.English.ToString();
 
-			if (firstSave != SettingsSource.Default.AppLanguage)
+			if (firstSave != Settings.Default.AppLanguage)
 				Localizer.ChangeLanguage();
 
 			this.ArrangeImages();
@@ -113,28 +113,28 @@ namespace App
 		/// </summary>
 		private void ArrangeImages()
 		{
-			this.pbxFlag.Image = SettingsSource.Default.GameLanguage == GameLanguage.Tr.ToString() ? Images.Kelimelik : Images.scrabble;
-			this.pbxPattern.Image = GetPatternImage((GamePatterns)Enum.Parse(typeof(GamePatterns), SettingsSource.Default.LastPattern));
+			this.pbxFlag.Image = Settings.Default.GameLanguage == GameLanguage.Tr.ToString() ? Images.Kelimelik : Images.scrabble;
+			this.pbxPattern.Image = GetPatternImage((GamePatterns)Enum.Parse(typeof(GamePatterns), Settings.Default.LastPattern));
 		}
 
 		private void OnLanguageSelected(object sender, EventArgs e)
 		{
-			SettingsSource.Default.GameLanguage = this.cbxLanguage.Text;
-			SettingsSource.Default.Save();
+			Settings.Default.GameLanguage = this.cbxLanguage.Text;
+			Settings.Default.Save();
 			this.ArrangeImages();
 		}
 
 		private void OnPatternSelected(object sender, EventArgs e)
 		{
-			SettingsSource.Default.LastPattern = this.cbxPattern.Text;
-			SettingsSource.Default.Save();
+			Settings.Default.LastPattern = this.cbxPattern.Text;
+			Settings.Default.Save();
 			this.ArrangeImages();
 		}
 
 		private void OnOptionsCheckedChanged(object sender, EventArgs e)
 		{
-			SettingsSource.Default.FirstTime = this.cbxOptions.Checked;
-			SettingsSource.Default.Save();
+			Settings.Default.FirstTime = this.cbxOptions.Checked;
+			Settings.Default.Save();
 		}
 
 		private void OnExitClick(object sender, EventArgs e)

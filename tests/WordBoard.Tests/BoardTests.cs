@@ -20,8 +20,8 @@ namespace WordBoard.Tests
 			cell.Text = "i";
 			Assert.Equal("İ", cell.Text);
 			Assert.Equal('İ', Private.Get<char[,]>(view, "cornerOfBoard")[4, 3]);
-			Assert.Equal(SettingsSource.Default.fullCellColor, cell.BackColor);
-			Assert.Equal(SettingsSource.Default.cellForeColor, cell.ForeColor);
+			Assert.Equal(Settings.Default.fullCellColor, cell.BackColor);
+			Assert.Equal(Settings.Default.cellForeColor, cell.ForeColor);
 			cell.Text = "İk";
 			Assert.Equal("K", cell.Text);
 			// Typed as a user types: at the caret, over the letter the cell holds.
@@ -33,14 +33,14 @@ namespace WordBoard.Tests
 			cell.Text = "7";
 			Assert.Equal(string.Empty, cell.Text);
 			Assert.Equal('_', Private.Get<char[,]>(view, "cornerOfBoard")[4, 3]);
-			Assert.Equal(SettingsSource.Default.defaultCellColor, cell.BackColor);
+			Assert.Equal(Settings.Default.defaultCellColor, cell.BackColor);
 			TextBox tray = Private.Get<TextBox>(view, "txtTray1");
 			tray.Text = "w";
 			Assert.Equal(string.Empty, tray.Text);
 			tray.Text = "ş";
 			Assert.Equal("Ş", tray.Text);
-			Assert.Equal(SettingsSource.Default.TWColor, Private.Get<Panel>(view, "panel4").BackColor);
-			Assert.Equal(SettingsSource.Default.DLColor, Private.Get<Panel>(view, "panel7").BackColor);
+			Assert.Equal(Settings.Default.TWColor, Private.Get<Panel>(view, "panel4").BackColor);
+			Assert.Equal(Settings.Default.DLColor, Private.Get<Panel>(view, "panel7").BackColor);
 		}
 
 		[Fact]
@@ -57,10 +57,10 @@ namespace WordBoard.Tests
 			BoardLayout layout = Private.Get<BoardLayout>(view, "boardLayout");
 			Assert.Equal(2, layout.StarColumn);
 			Assert.Equal(5, layout.StarRow);
-			Assert.Equal(SettingsSource.Default.starCellColor, cell.BackColor);
+			Assert.Equal(Settings.Default.starCellColor, cell.BackColor);
 			Private.Click(view, "OnClearStarClick");
 			Assert.Equal(-1, layout.StarColumn);
-			Assert.Equal(SettingsSource.Default.defaultCellColor, cell.BackColor);
+			Assert.Equal(Settings.Default.defaultCellColor, cell.BackColor);
 			panel.Close();
 		}
 
@@ -88,7 +88,7 @@ namespace WordBoard.Tests
 			Assert.Equal(GamePatterns.Wordfeud, state.Patterns);
 			Assert.Equal(new LetterKindTable().GetOptionTable().Count, state.LetterTable.Count);
 			Assert.Equal("Wordfeud", Private.Get<Label>(view, "lblPattern").Text);
-			Assert.Equal("Wordfeud", SettingsSource.Default.LastPattern);
+			Assert.Equal("Wordfeud", Settings.Default.LastPattern);
 			Assert.Equal("En", Private.Get<Label>(view, "lblLanguage").Text);
 		}
 

@@ -14,9 +14,9 @@ namespace WordBoard.Tests
 	{
 		private static MainForm2 Start()
 		{
-			SettingsSource.Default.GameLanguage = "En";
-			SettingsSource.Default.LastPattern = "Standart";
-			SettingsSource.Default.FirstTime = false;
+			Settings.Default.GameLanguage = "En";
+			Settings.Default.LastPattern = "Standart";
+			Settings.Default.FirstTime = false;
 			MainForm2 main = new MainForm2();
 			main.Show();
 			return main;
@@ -97,8 +97,8 @@ namespace WordBoard.Tests
 				DocumentPanel panel = main.NewBoard();
 				DocumentView view = Private.Get<DocumentView>(panel, "view");
 				view.Title = "Evening";
-				SettingsSource.Default.TWColor = Color.FromArgb(9, 8, 7);
-				SettingsSource.Default.Save();
+				Settings.Default.TWColor = Color.FromArgb(9, 8, 7);
+				Settings.Default.Save();
 				Assert.Equal(Color.FromArgb(9, 8, 7), Private.Get<Panel>(view, "panel4").BackColor);
 				Assert.Contains("Evening", panel.Text);
 				view.Title = "Night";

@@ -17,9 +17,9 @@ namespace WordBoard.Tests
 		private static Dictionary<string, object> Snapshot()
 		{
 			Dictionary<string, object> saved = new Dictionary<string, object>();
-			foreach (SettingsProperty property in SettingsSource.Default.Properties)
+			foreach (SettingsProperty property in Settings.Default.Properties)
 			{
-				saved[property.Name] = SettingsSource.Default[property.Name];
+				saved[property.Name] = Settings.Default[property.Name];
 			}
 			return saved;
 		}
@@ -29,9 +29,9 @@ namespace WordBoard.Tests
 		{
 			foreach (KeyValuePair<string, object> pair in saved)
 			{
-				SettingsSource.Default[pair.Key] = pair.Value;
+				Settings.Default[pair.Key] = pair.Value;
 			}
-			SettingsSource.Default.Save();
+			Settings.Default.Save();
 		}
 
 		[Fact]
@@ -44,10 +44,10 @@ namespace WordBoard.Tests
 				// defaults left alone. The file is the one that Mono's provider names for the runner.
 				string path = (string)typeof(LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider").GetProperty("UserLocalFullPath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 				File.Delete(path);
-				SettingsSource first = new SettingsSource();
+				Settings first = new Settings();
 				first.TWColor = Color.FromArgb(7, 8, 9);
 				first.Save();
-				SettingsSource restarted = new SettingsSource();
+				Settings restarted = new Settings();
 				Assert.Equal(Color.FromArgb(7, 8, 9), restarted.TWColor);
 				Assert.Equal(Color.FromArgb(152, 186, 194), restarted.DLColor);
 				Assert.Equal("English", restarted.AppLanguage);
@@ -64,24 +64,24 @@ namespace WordBoard.Tests
 			Dictionary<string, object> saved = Snapshot();
 			try
 			{
-				SettingsSource.Default.useParallel = false;
-				SettingsSource.Default.GameLanguage = "Tr";
-				SettingsSource.Default.LastPattern = "Turkish";
+				Settings.Default.useParallel = false;
+				Settings.Default.GameLanguage = "Tr";
+				Settings.Default.LastPattern = "Turkish";
 				MainForm form = new MainForm();
 				Private.Get<CheckBox>(form, "checkBox1").Checked = true;
 				Private.Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
 				Private.Click(form, "OnCancelClick");
 				Assert.Equal(DialogResult.Cancel, form.DialogResult);
-				Assert.False(SettingsSource.Default.useParallel);
-				Assert.Equal("Turkish", SettingsSource.Default.LastPattern);
+				Assert.False(Settings.Default.useParallel);
+				Assert.Equal("Turkish", Settings.Default.LastPattern);
 				form = new MainForm();
 				Private.Get<CheckBox>(form, "checkBox1").Checked = true;
 				Private.Get<ComboBox>(form, "comboBoxGameLanguage").SelectedItem = "En";
 				Private.Get<ComboBox>(form, "comboBoxPattern").SelectedItem = "Lexulous";
 				Private.Click(form, "OnOkClick");
-				Assert.True(SettingsSource.Default.useParallel);
-				Assert.Equal("En", SettingsSource.Default.GameLanguage);
-				Assert.Equal("Lexulous", SettingsSource.Default.LastPattern);
+				Assert.True(Settings.Default.useParallel);
+				Assert.Equal("En", Settings.Default.GameLanguage);
+				Assert.Equal("Lexulous", Settings.Default.LastPattern);
 			}
 			finally
 			{
@@ -93,7 +93,7 @@ namespace WordBoard.Tests
 		public void WordIsAddedToListAndFileAndRemoved()
 		{
 			Dictionary<string, object> saved = Snapshot();
-			SettingsSource.Default.GameLanguage = "Tr";
+			Settings.Default.GameLanguage = "Tr";
 			MainForm form = new MainForm();
 			string path = Private.Get<string>(form, "wordListPath");
 			byte[] file = File.ReadAllBytes(path);
@@ -127,13 +127,13 @@ namespace WordBoard.Tests
 			Dictionary<string, object> saved = Snapshot();
 			try
 			{
-				SettingsSource.Default.LastPattern = "Turkish";
+				Settings.Default.LastPattern = "Turkish";
 				formLanguage form = new formLanguage();
 				form.Show();
 				PictureBox picture = Private.Get<PictureBox>(form, "pbxPattern");
 				Image before = picture.Image;
 				Private.Get<ComboBox>(form, "cbxPattern").SelectedItem = "Lexulous";
-				Assert.Equal("Lexulous", SettingsSource.Default.LastPattern);
+				Assert.Equal("Lexulous", Settings.Default.LastPattern);
 				Assert.NotSame(before, picture.Image);
 				Private.Click(form, "OnExitClick");
 				Assert.True(form.IsDisposed);
@@ -153,12 +153,12 @@ namespace WordBoard.Tests
 			Localizer.LanguageChanged += handler;
 			try
 			{
-				SettingsSource.Default.AppLanguage = "English";
+				Settings.Default.AppLanguage = "English";
 				MainForm form = new MainForm();
 				Private.Get<ComboBox>(form, "comboBoxAppLanguage").SelectedItem = "Turkce";
 				Private.Click(form, "OnOkClick");
 				Assert.True(raised);
-				Assert.Equal("Turkce", SettingsSource.Default.AppLanguage);
+				Assert.Equal("Turkce", Settings.Default.AppLanguage);
 			}
 			finally
 			{

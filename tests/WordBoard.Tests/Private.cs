@@ -33,8 +33,8 @@ namespace WordBoard.Tests
 		/// </summary>
 		public static DocumentView NewBoard(string language, out DocumentPanel panel)
 		{
-			SettingsSource.Default.GameLanguage = language;
-			SettingsSource.Default.LastPattern = "Standart";
+			Settings.Default.GameLanguage = language;
+			Settings.Default.LastPattern = "Standart";
 			WordListLoader state = new WordListLoader(new PatternValueTable());
 			state.Reset();
 			panel = new DocumentPanel(state);

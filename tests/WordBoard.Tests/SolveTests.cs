@@ -116,7 +116,7 @@ namespace WordBoard.Tests
 		{
 			DocumentPanel panel;
 			DocumentView view = Board("TEAX", out panel);
-			SettingsSource.Default.refreshAfterSync = false;
+			Settings.Default.refreshAfterSync = false;
 			ListView list = Private.Get<ListView>(view, "lstWords");
 			Solve(view);
 			ListViewItem row = list.Items.Cast<ListViewItem>().First(item => item.Text == "TEA" && item.SubItems[4].Text == "Across");
@@ -124,13 +124,13 @@ namespace WordBoard.Tests
 			row.Selected = true;
 			TextBox first = Private.Cell(view, cell.Position.Column, cell.Position.Row);
 			Assert.Equal("T", first.Text);
-			Assert.Equal(SettingsSource.Default.previewCellColor, first.BackColor);
+			Assert.Equal(Settings.Default.previewCellColor, first.BackColor);
 			Private.Click(view, "OnApplyClick");
 			Assert.Equal("T", first.Text);
-			Assert.Equal(SettingsSource.Default.fullCellColor, first.BackColor);
+			Assert.Equal(Settings.Default.fullCellColor, first.BackColor);
 			Assert.Equal('A', Private.Get<char[,]>(view, "cornerOfBoard")[cell.Position.Row, cell.Position.Column + 2]);
 			Assert.Equal("X", string.Concat(((TextBox[])Private.Call(view, "GetTray")).Select(box => box.Text)));
-			SettingsSource.Default.refreshAfterSync = true;
+			Settings.Default.refreshAfterSync = true;
 		}
 
 		[Fact]
@@ -168,7 +168,7 @@ namespace WordBoard.Tests
 		[Fact]
 		public void CellValueCountsLetterValuesAndThePremiumsOfTheTable()
 		{
-			SettingsSource.Default.GameLanguage = "En";
+			Settings.Default.GameLanguage = "En";
 			WordListLoader state = new WordListLoader(new PremiumTable());
 			CellInfo across = new CellInfo(new TableLayoutPanelCellPosition(6, 7), "CAT", PatternKind.Standard, 0);
 			Assert.Equal((3 + 1 + 3) * 2, state.GetCellValue(across));

@@ -14,9 +14,9 @@ namespace WordBoard.Tests
 		[Fact]
 		public void MainWindowOpensWithMenuAndDocksABoardOfTheSavedLanguageAndPattern()
 		{
-			SettingsSource.Default.GameLanguage = "En";
-			SettingsSource.Default.LastPattern = "Standart";
-			SettingsSource.Default.FirstTime = false;
+			Settings.Default.GameLanguage = "En";
+			Settings.Default.LastPattern = "Standart";
+			Settings.Default.FirstTime = false;
 			using (MainForm2 main = new MainForm2())
 			{
 				main.Show();

@@ -21,8 +21,8 @@ namespace WordBoard.Tests
 
 		static void WithForm(Action<WordListForm> test)
 		{
-			string saved = SettingsSource.Default.GameLanguage;
-			SettingsSource.Default.GameLanguage = "En";
+			string saved = Settings.Default.GameLanguage;
+			Settings.Default.GameLanguage = "En";
 			try
 			{
 				using (WordListForm form = new WordListForm())
@@ -32,7 +32,7 @@ namespace WordBoard.Tests
 			}
 			finally
 			{
-				SettingsSource.Default.GameLanguage = saved;
+				Settings.Default.GameLanguage = saved;
 			}
 		}
 

@@ -8,11 +8,11 @@ using App;
 namespace Scrabble.Properties
 {
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
-	internal sealed partial class SettingsSource : ApplicationSettingsBase
+	internal sealed partial class Settings : ApplicationSettingsBase
 	{
-		private static SettingsSource defaultInstance = (SettingsSource)SettingsSynchronizer.Synchronize(SettingsFactory.Create());
+		private static Settings defaultInstance = (Settings)SettingsSynchronizer.Synchronize(SettingsFactory.Create());
 
-		public static SettingsSource Default
+		public static Settings Default
 		{
 			get
 			{
@@ -274,7 +274,7 @@ namespace Scrabble.Properties
 			}
 		}
 
-		public SettingsSource()
+		public Settings()
 		{
 		}
 	}

@@ -10,13 +10,13 @@ namespace Scrabble.Properties
 	/// every key once to the property whose accessor passes it, then reads and writes the value
 	/// under that property's own name.
 	/// </summary>
-	internal sealed partial class SettingsSource
+	internal sealed partial class Settings
 	{
 		private Dictionary<string, string> propertyNames;
 
 		private string matching;
 
-		public static SettingsSource GetSettings()
+		public static Settings GetSettings()
 		{
 			return Default;
 		}
