@@ -608,12 +608,12 @@ namespace App
 
 		private readonly Hashtable premiumSquares;
 
-		public Hashtable GetOptionTable()
+		public Hashtable GetPremiumSquares()
 		{
 			return premiumSquares;
 		}
 
-		public GamePatterns GetGamePatterns()
+		public GamePatterns GetPattern()
 		{
 			return GamePatterns.WordsSmith;
 		}
@@ -645,12 +645,12 @@ namespace App
 
 		private readonly Hashtable premiumSquares;
 
-		public Hashtable GetOptionTable()
+		public Hashtable GetPremiumSquares()
 		{
 			return premiumSquares;
 		}
 
-		public GamePatterns GetGamePatterns()
+		public GamePatterns GetPattern()
 		{
 			return GamePatterns.WordWise;
 		}

@@ -73,12 +73,12 @@ namespace App
 			bonusSquares = table;
 		}
 
-		public Hashtable GetOptionTable()
+		public Hashtable GetPremiumSquares()
 		{
 			return bonusSquares;
 		}
 
-		public GamePatterns GetGamePatterns()
+		public GamePatterns GetPattern()
 		{
 			return GamePatterns.Literati;
 		}
@@ -434,7 +434,7 @@ namespace App
 			levelLabels = labels;
 			// The board is parsed from the state argument; gameState is only stored on the last
 			// line.
-			cells = TextFilters.Parse<Hashtable>(state.LetterTable);
+			cells = TextFilters.Parse<Hashtable>(state.PremiumSquares);
 			int unset;
 			// Star column and row both start at -1, below any non-negative cell index.
 			StarColumnWriter.Write(this, unset = -1);
@@ -765,12 +765,12 @@ namespace App
 			bonusSquares = table;
 		}
 
-		public Hashtable GetOptionTable()
+		public Hashtable GetPremiumSquares()
 		{
 			return bonusSquares;
 		}
 
-		public GamePatterns GetGamePatterns()
+		public GamePatterns GetPattern()
 		{
 			return GamePatterns.Wordfeud;
 		}

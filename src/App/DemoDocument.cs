@@ -96,12 +96,12 @@ namespace App
             this.dictionary = hash;
         }
 
-        public Hashtable GetOptionTable()
+        public Hashtable GetPremiumSquares()
         {
             return this.dictionary;
         }
 
-        public GamePatterns GetGamePatterns()
+        public GamePatterns GetPattern()
         {
             return GamePatterns.WordsByPost;
         }

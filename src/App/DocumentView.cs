@@ -421,7 +421,7 @@ namespace App
 			// Must be on top
 			this.InitializeComponent();
 
-			// state must not be null, because Language and Patterns are read from it below.
+			// state must not be null, because Language and Pattern are read from it below.
 			this.gameState = state;
 			this.boardLayout = new BoardLayout(state);
 			this.lblLanguage.Text = Convert.ToString(state.Language);
@@ -431,12 +431,12 @@ namespace App
 			this.lblLanguage.Width = size.Width;
 			// This shows the pattern's enum name, while the combo below selects by its numeric
 			// value.
-			this.lblPattern.Text = state.Patterns.ToString();
+			this.lblPattern.Text = state.Pattern.ToString();
 			foreach (string value in Enum.GetNames(typeof(GamePatterns)))
 				this.cbxPatterns.Items.Add(value);
 			// The index equals the enum value only while GamePatterns runs 0, 1, 2… in order and
 			// the combo held no items before this loop.
-			this.cbxPatterns.SelectedIndex = Convert.ToInt32(state.Patterns);
+			this.cbxPatterns.SelectedIndex = Convert.ToInt32(state.Pattern);
 			Control.CheckForIllegalCrossThreadCalls = false;
 			// -2 sizes the column to its header text, or makes a last column fill the remaining
 			// width. Columns[4] needs at least five columns, else ArgumentOutOfRangeException.
@@ -468,13 +468,13 @@ namespace App
 		#region Board methods
 
 		/// <summary>
-		/// The table of the pattern, one of the twelve whose GetGamePatterns() is that pattern.
+		/// The table of the pattern, one of the twelve whose GetPattern() is that pattern.
 		/// </summary>
 		public static IGameSettings GetPatternTable(GamePatterns pattern)
 		{
 			IGameSettings[] tables = { new LetterValueTable(), new PatternValueTable(), new LanguageValueTable(), new LetterGroupTableA(), new LetterGroupTableB(), new LetterGroupTableC(), new LetterClassTable(), new LetterKindTable(), new DemoDocument(), new ScoreDocument(), new TileSetOne(), new TileSetTwo() };
 			foreach (IGameSettings table in tables)
-				if (table.GetGamePatterns() == pattern)
+				if (table.GetPattern() == pattern)
 					return table;
 			return null;
 		}
@@ -630,7 +630,7 @@ namespace App
 		{
 			this.EndPreview();
 			Grid grid = new Grid();
-			grid.GamePattern = this.gameState.Patterns.ToString();
+			grid.GamePattern = this.gameState.Pattern.ToString();
 			grid.GameLanguage = this.gameState.Language.ToString();
 			grid.board = (char[,])this.cornerOfBoard.Clone();
 			grid.myLetters = this.GetRackLetters();

@@ -8,8 +8,8 @@ namespace App
         /// <summary>
         /// Untyped table, so callers must cast its keys and values.
         /// </summary>
-        Hashtable GetOptionTable();
+        Hashtable GetPremiumSquares();
 
-        GamePatterns GetGamePatterns();
+        GamePatterns GetPattern();
     }
 }

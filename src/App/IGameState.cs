@@ -19,10 +19,10 @@ namespace App
         /// This is a non-generic Hashtable, so entries come back as object and need a cast, and a
         /// missing key reads as null rather than throwing.
         /// </summary>
-        Hashtable LetterTable { get; }
+        Hashtable PremiumSquares { get; }
         bool IsActive { get; }
         int TileCount { get; }
-        Scrabble.Bricks.Enums.GamePatterns Patterns { get; }
+        Scrabble.Bricks.Enums.GamePatterns Pattern { get; }
         Scrabble.Bricks.Enums.GameLanguage Language { get; }
         void ApplySettings(IGameSettings settings);
         string LanguageName { get; }
@@ -110,12 +110,12 @@ namespace App
             values = consonants;
         }
 
-        public Hashtable GetOptionTable()
+        public Hashtable GetPremiumSquares()
         {
             return values;
         }
 
-        public GamePatterns GetGamePatterns()
+        public GamePatterns GetPattern()
         {
             return GamePatterns.Turkish;
         }

@@ -83,12 +83,12 @@ namespace App
             values = consonants;
         }
 
-        public Hashtable GetOptionTable()
+        public Hashtable GetPremiumSquares()
         {
             return values;
         }
 
-        public GamePatterns GetGamePatterns()
+        public GamePatterns GetPattern()
         {
             return GamePatterns.AlphaJax;
         }

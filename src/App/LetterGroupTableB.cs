@@ -77,12 +77,12 @@ namespace App
 			this.levels = hashtable;
 		}
 
-		public Hashtable GetOptionTable()
+		public Hashtable GetPremiumSquares()
 		{
 			return this.levels;
 		}
 
-		public GamePatterns GetGamePatterns()
+		public GamePatterns GetPattern()
 		{
 			return GamePatterns.DroidWords;
 		}

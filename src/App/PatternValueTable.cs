@@ -82,12 +82,12 @@ namespace App
             values = chars;
         }
 
-        public Hashtable GetOptionTable()
+        public Hashtable GetPremiumSquares()
         {
             return values;
         }
 
-        public GamePatterns GetGamePatterns()
+        public GamePatterns GetPattern()
         {
             return GamePatterns.Standart;
         }

@@ -93,12 +93,12 @@ namespace App
             this.dictionary = hash;
         }
 
-        public Hashtable GetOptionTable()
+        public Hashtable GetPremiumSquares()
         {
             return this.dictionary;
         }
 
-        public GamePatterns GetGamePatterns()
+        public GamePatterns GetPattern()
         {
             return GamePatterns.WordsWithFriends;
         }

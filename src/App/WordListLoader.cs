@@ -47,11 +47,11 @@ namespace App
 			}
 		}
 
-		public Hashtable LetterTable
+		public Hashtable PremiumSquares
 		{
 			get
 			{
-				return settings.GetOptionTable();
+				return settings.GetPremiumSquares();
 			}
 		}
 
@@ -76,11 +76,11 @@ namespace App
 			}
 		}
 
-		public GamePatterns Patterns
+		public GamePatterns Pattern
 		{
 			get
 			{
-				return settings.GetGamePatterns();
+				return settings.GetPattern();
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace App
 				int column = cell.Position.Column + (cell.Kind == PatternKind.Standard ? index : 0);
 				int row = cell.Position.Row + (cell.Kind == PatternKind.Special ? index : 0);
 				int value = GetLetterValue(word[index]);
-				object level = LetterTable[BoardLayout.GetCellName(column, row)];
+				object level = PremiumSquares[BoardLayout.GetCellName(column, row)];
 				if (level != null)
 				{
 					switch ((ScoreLevel)level)

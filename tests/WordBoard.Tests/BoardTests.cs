@@ -85,8 +85,8 @@ namespace WordBoard.Tests
 			IGameState state = Private.Get<IGameState>(view, "gameState");
 			Private.Get<ComboBox>(view, "cbxPatterns").SelectedIndex = (int)GamePatterns.Wordfeud;
 			Private.Click(view, "OnPatternCommitted");
-			Assert.Equal(GamePatterns.Wordfeud, state.Patterns);
-			Assert.Equal(new LetterKindTable().GetOptionTable().Count, state.LetterTable.Count);
+			Assert.Equal(GamePatterns.Wordfeud, state.Pattern);
+			Assert.Equal(new LetterKindTable().GetPremiumSquares().Count, state.PremiumSquares.Count);
 			Assert.Equal("Wordfeud", Private.Get<Label>(view, "lblPattern").Text);
 			Assert.Equal("Wordfeud", Settings.Default.LastPattern);
 			Assert.Equal("En", Private.Get<Label>(view, "lblLanguage").Text);
@@ -132,7 +132,7 @@ namespace WordBoard.Tests
 			Assert.Equal("AB", Private.Get<TextBox>(loaded, "txtTray1").Text + Private.Get<TextBox>(loaded, "txtTray2").Text);
 			Assert.Equal(3, Private.Get<BoardLayout>(loaded, "boardLayout").StarColumn);
 			Assert.Equal(9, Private.Get<BoardLayout>(loaded, "boardLayout").StarRow);
-			Assert.Equal(GamePatterns.Literati, Private.Get<IGameState>(loaded, "gameState").Patterns);
+			Assert.Equal(GamePatterns.Literati, Private.Get<IGameState>(loaded, "gameState").Pattern);
 			Assert.Equal(GameLanguage.Tr, Private.Get<IGameState>(loaded, "gameState").Language);
 			Private.Cell(loaded, 0, 0).Text = "i";
 			Assert.Equal("İ", Private.Cell(loaded, 0, 0).Text);

@@ -151,7 +151,7 @@ namespace WordBoard.Tests
 
 		private sealed class PremiumTable : IGameSettings
 		{
-			public Hashtable GetOptionTable()
+			public Hashtable GetPremiumSquares()
 			{
 				Hashtable table = new Hashtable();
 				table.Add("H8", ScoreLevel.DoubleWord);
@@ -159,7 +159,7 @@ namespace WordBoard.Tests
 				return table;
 			}
 
-			public GamePatterns GetGamePatterns()
+			public GamePatterns GetPattern()
 			{
 				return GamePatterns.Standart;
 			}

@@ -25,8 +25,8 @@ namespace WordBoard.Tests
 				Assert.Same(panel, Private.Get<DockPanel>(main, "dockPanel").ActiveDocument);
 				IGameState state = Private.Get<IGameState>(panel, "gameState");
 				Assert.Equal(GameLanguage.En, state.Language);
-				Assert.Equal(GamePatterns.Standart, state.Patterns);
-				Assert.Equal(new PatternValueTable().GetOptionTable().Count, state.LetterTable.Count);
+				Assert.Equal(GamePatterns.Standart, state.Pattern);
+				Assert.Equal(new PatternValueTable().GetPremiumSquares().Count, state.PremiumSquares.Count);
 				Assert.Equal(225, Private.Get<TableLayoutPanel>(Private.Get<DocumentView>(panel, "view"), "tlpColumnLetters").Controls.Count);
 			}
 		}
