@@ -749,9 +749,9 @@ namespace App
 			this.view = x;
 			// Handlers are attached and gameState stored before Initialize, so any view event
 			// raised during Initialize finds them in place.
-			this.view.AddFirstHandler(new EventHandler(this.OnFirstViewEvent));
-			this.view.AddSecondHandler(new EventHandler(this.OnSecondViewEvent));
-			this.view.AddThirdHandler(new EventHandler(this.OnThirdViewEvent));
+			this.view.AddSettingsReloadedHandler(new EventHandler(this.OnViewSettingsReloaded));
+			this.view.AddLanguageChangedHandler(new EventHandler(this.OnViewLanguageChanged));
+			this.view.AddTitleChangedHandler(new EventHandler(this.OnViewTitleChanged));
 			DockRegistrar.Add(DockManagerProvider.GetControls(this), this.view);
 			this.gameState = gameState;
 			this.view.Initialize();

@@ -26,7 +26,7 @@ namespace App
 		/// <summary>
 		/// The view reloaded its settings or a saved board.
 		/// </summary>
-		private void OnFirstViewEvent(object sender, EventArgs e)
+		private void OnViewSettingsReloaded(object sender, EventArgs e)
 		{
 			this.UpdateText();
 		}
@@ -34,7 +34,7 @@ namespace App
 		/// <summary>
 		/// The view changed its language.
 		/// </summary>
-		private void OnSecondViewEvent(object sender, EventArgs e)
+		private void OnViewLanguageChanged(object sender, EventArgs e)
 		{
 			this.UpdateText();
 		}
@@ -42,7 +42,7 @@ namespace App
 		/// <summary>
 		/// The view's title changed.
 		/// </summary>
-		private void OnThirdViewEvent(object sender, EventArgs e)
+		private void OnViewTitleChanged(object sender, EventArgs e)
 		{
 			this.UpdateText();
 		}

@@ -23,7 +23,7 @@ namespace App
 		/// <summary>
 		/// Fifteen characters, the same count as the rows and columns of the 15×15 board arrays.
 		/// </summary>
-		private const string WordScrabbleWords = "ABCDEFGHIJKLMNO";
+		private const string ColumnLetters = "ABCDEFGHIJKLMNO";
 
 		#endregion
 
@@ -37,12 +37,12 @@ namespace App
 		private BoardLayout boardLayout;
 
 		// Board variables
-		private char[,] cornerOfBoard = new char[15, 15];
+		private char[,] boardLetters = new char[15, 15];
 		/// <summary>
-		/// Same 15×15 shape as cornerOfBoard, but the constructor leaves this one at the '\0' a new
+		/// Same 15×15 shape as boardLetters, but the constructor leaves this one at the '\0' a new
 		/// char array holds.
 		/// </summary>
-		private char[,] cornerOfClone = new char[15, 15];
+		private char[,] boardBeforePreview = new char[15, 15];
 		private List<string> wordsList = new List<string>();
 		private string foundWord = String.Empty;
 		/// <summary>
@@ -61,7 +61,7 @@ namespace App
 
 		private EventHandler languageChanged = null;
 
-		private EventHandler flickBoardItem = null;
+		private EventHandler titleChanged = null;
 
 		#endregion
 
@@ -445,9 +445,9 @@ namespace App
 			// Reset variables for new game
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
-					this.cornerOfBoard.SetValue('_', row, col);
+					this.boardLetters.SetValue('_', row, col);
 
-			// Keep this after the fill loop: at this point every cornerOfBoard square holds '_'.
+			// Keep this after the fill loop: at this point every boardLetters square holds '_'.
 			this.ResetBoardLetters();
 			// Index 14 is the last of 15 columns. Whether 40 means pixels or percent depends on
 			// that column's SizeType.
@@ -479,19 +479,19 @@ namespace App
 			return null;
 		}
 
-		public void AddFirstHandler(EventHandler handler)
+		public void AddSettingsReloadedHandler(EventHandler handler)
 		{
 			this.settingsReloaded += handler;
 		}
 
-		public void AddSecondHandler(EventHandler handler)
+		public void AddLanguageChangedHandler(EventHandler handler)
 		{
 			this.languageChanged += handler;
 		}
 
-		public void AddThirdHandler(EventHandler handler)
+		public void AddTitleChangedHandler(EventHandler handler)
 		{
-			this.flickBoardItem += handler;
+			this.titleChanged += handler;
 		}
 
 		/// <summary>
@@ -513,7 +513,7 @@ namespace App
 				cell.Text = String.Empty;
 			foreach (TextBox tray in this.GetTray())
 				tray.Text = String.Empty;
-			this.cornerOfClone = new char[15, 15];
+			this.boardBeforePreview = new char[15, 15];
 		}
 
 		/// <summary>
@@ -549,7 +549,7 @@ namespace App
 			this.toolTips.SetToolTip(cell, level == null ? null : this.boardLayout.GetLabel((ScoreLevel)level));
 			if (preview)
 				cell.BackColor = Settings.Default.previewCellColor;
-			else if (this.cornerOfBoard[row, col] != '_')
+			else if (this.boardLetters[row, col] != '_')
 				cell.BackColor = Settings.Default.fullCellColor;
 			else if (col == this.boardLayout.StarColumn && row == this.boardLayout.StarRow)
 				cell.BackColor = Settings.Default.starCellColor;
@@ -611,10 +611,10 @@ namespace App
 		/// </summary>
 		private void EndPreview()
 		{
-			if (this.cornerOfClone[0, 0] == '\0')
+			if (this.boardBeforePreview[0, 0] == '\0')
 				return;
-			char[,] board = this.cornerOfClone;
-			this.cornerOfClone = new char[15, 15];
+			char[,] board = this.boardBeforePreview;
+			this.boardBeforePreview = new char[15, 15];
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
 				{
@@ -632,7 +632,7 @@ namespace App
 			Grid grid = new Grid();
 			grid.GamePattern = this.gameState.Pattern.ToString();
 			grid.GameLanguage = this.gameState.Language.ToString();
-			grid.board = (char[,])this.cornerOfBoard.Clone();
+			grid.board = (char[,])this.boardLetters.Clone();
 			grid.myLetters = this.GetRackLetters();
 			if (this.Title != null)
 				grid.title = this.Title;
@@ -868,7 +868,7 @@ namespace App
 			if (!this.KeepLetter(box))
 				return;
 			TableLayoutPanelCellPosition position = this.tlpColumnLetters.GetPositionFromControl(box);
-			this.cornerOfBoard[position.Row, position.Column] = box.Text.Length == 0 ? '_' : box.Text[0];
+			this.boardLetters[position.Row, position.Column] = box.Text.Length == 0 ? '_' : box.Text[0];
 			this.PaintCell(position.Column, position.Row, false);
 		}
 
@@ -927,8 +927,8 @@ namespace App
 		{
 			this.Title = ((TextEntryForm)sender).EntryText;
 			this.textBox1.Text = this.Title;
-			if (this.flickBoardItem != null)
-				this.flickBoardItem(this, EventArgs.Empty);
+			if (this.titleChanged != null)
+				this.titleChanged(this, EventArgs.Empty);
 		}
 
 		private void OnSaveClick(object sender, EventArgs e)
@@ -959,7 +959,7 @@ namespace App
 			this.loadingPanel.Completed += this.OnSearchCancelled;
 			this.Controls.Add(this.loadingPanel);
 			this.loadingPanel.BringToFront();
-			this.backgroundWorker1.RunWorkerAsync(new object[] { this.cornerOfBoard.Clone(), this.GetRackLetters() });
+			this.backgroundWorker1.RunWorkerAsync(new object[] { this.boardLetters.Clone(), this.GetRackLetters() });
 		}
 
 		private void OnSearchCancelled(object sender, EventArgs e)
@@ -998,7 +998,7 @@ namespace App
 		}
 
 		/// <summary>
-		/// Shows the letters of the chosen word on the board in the preview colour; cornerOfClone
+		/// Shows the letters of the chosen word on the board in the preview colour; boardBeforePreview
 		/// keeps the board to return to.
 		/// </summary>
 		private void OnWordsSelectedIndexChanged(object sender, EventArgs e)
@@ -1007,13 +1007,13 @@ namespace App
 			if (this.lstWords.SelectedItems.Count == 0)
 				return;
 			CellInfo cell = (CellInfo)this.lstWords.SelectedItems[0].Tag;
-			this.cornerOfClone = (char[,])this.cornerOfBoard.Clone();
+			this.boardBeforePreview = (char[,])this.boardLetters.Clone();
 			string word = cell.GetWord();
 			for (int index = 0; index < word.Length; index++)
 			{
 				int col = cell.Position.Column + (cell.Kind == PatternKind.Standard ? index : 0);
 				int row = cell.Position.Row + (cell.Kind == PatternKind.Special ? index : 0);
-				if (this.cornerOfClone[row, col] != '_')
+				if (this.boardBeforePreview[row, col] != '_')
 					continue;
 				this.tlpColumnLetters.GetControlFromPosition(col, row).Text = word[index].ToString();
 				this.PaintCell(col, row, true);
@@ -1025,17 +1025,17 @@ namespace App
 		/// </summary>
 		private void OnApplyClick(object sender, EventArgs e)
 		{
-			if (this.cornerOfClone[0, 0] == '\0')
+			if (this.boardBeforePreview[0, 0] == '\0')
 				return;
-			char[,] before = this.cornerOfClone;
-			this.cornerOfClone = new char[15, 15];
+			char[,] before = this.boardBeforePreview;
+			this.boardBeforePreview = new char[15, 15];
 			List<TextBox> tray = new List<TextBox>(this.GetTray());
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
-					if (before[row, col] == '_' && this.cornerOfBoard[row, col] != '_')
+					if (before[row, col] == '_' && this.boardLetters[row, col] != '_')
 					{
 						foreach (TextBox box in tray)
-							if (box.Text == this.cornerOfBoard[row, col].ToString())
+							if (box.Text == this.boardLetters[row, col].ToString())
 							{
 								box.Text = String.Empty;
 								tray.Remove(box);

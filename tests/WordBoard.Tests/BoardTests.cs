@@ -19,7 +19,7 @@ namespace WordBoard.Tests
 			TextBox cell = Private.Cell(view, 3, 4);
 			cell.Text = "i";
 			Assert.Equal("İ", cell.Text);
-			Assert.Equal('İ', Private.Get<char[,]>(view, "cornerOfBoard")[4, 3]);
+			Assert.Equal('İ', Private.Get<char[,]>(view, "boardLetters")[4, 3]);
 			Assert.Equal(Settings.Default.fullCellColor, cell.BackColor);
 			Assert.Equal(Settings.Default.cellForeColor, cell.ForeColor);
 			cell.Text = "İk";
@@ -32,7 +32,7 @@ namespace WordBoard.Tests
 			Assert.Equal("B", cell.Text);
 			cell.Text = "7";
 			Assert.Equal(string.Empty, cell.Text);
-			Assert.Equal('_', Private.Get<char[,]>(view, "cornerOfBoard")[4, 3]);
+			Assert.Equal('_', Private.Get<char[,]>(view, "boardLetters")[4, 3]);
 			Assert.Equal(Settings.Default.defaultCellColor, cell.BackColor);
 			TextBox tray = Private.Get<TextBox>(view, "txtTray1");
 			tray.Text = "w";
@@ -74,7 +74,7 @@ namespace WordBoard.Tests
 			Private.Click(view, "OnClearBoardClick");
 			Assert.Equal(string.Empty, Private.Cell(view, 7, 7).Text);
 			Assert.Equal(string.Empty, Private.Get<TextBox>(view, "txtTray7").Text);
-			Assert.Equal('_', Private.Get<char[,]>(view, "cornerOfBoard")[7, 7]);
+			Assert.Equal('_', Private.Get<char[,]>(view, "boardLetters")[7, 7]);
 		}
 
 		[Fact]
@@ -128,7 +128,7 @@ namespace WordBoard.Tests
 			DocumentView loaded = Private.NewBoard("En", out other);
 			loaded.Load(path);
 			Assert.Equal("HELLO", string.Concat(Private.Cell(loaded, 5, 7).Text, Private.Cell(loaded, 6, 7).Text, Private.Cell(loaded, 7, 7).Text, Private.Cell(loaded, 8, 7).Text, Private.Cell(loaded, 9, 7).Text));
-			Assert.Equal('L', Private.Get<char[,]>(loaded, "cornerOfBoard")[7, 8]);
+			Assert.Equal('L', Private.Get<char[,]>(loaded, "boardLetters")[7, 8]);
 			Assert.Equal("AB", Private.Get<TextBox>(loaded, "txtTray1").Text + Private.Get<TextBox>(loaded, "txtTray2").Text);
 			Assert.Equal(3, Private.Get<BoardLayout>(loaded, "boardLayout").StarColumn);
 			Assert.Equal(9, Private.Get<BoardLayout>(loaded, "boardLayout").StarRow);

@@ -128,7 +128,7 @@ namespace WordBoard.Tests
 			Private.Click(view, "OnApplyClick");
 			Assert.Equal("T", first.Text);
 			Assert.Equal(Settings.Default.fullCellColor, first.BackColor);
-			Assert.Equal('A', Private.Get<char[,]>(view, "cornerOfBoard")[cell.Position.Row, cell.Position.Column + 2]);
+			Assert.Equal('A', Private.Get<char[,]>(view, "boardLetters")[cell.Position.Row, cell.Position.Column + 2]);
 			Assert.Equal("X", string.Concat(((TextBox[])Private.Call(view, "GetTray")).Select(box => box.Text)));
 			Settings.Default.refreshAfterSync = true;
 		}
