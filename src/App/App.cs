@@ -31,7 +31,7 @@ namespace App
 	{
 		static EmbeddedAssemblyLoader()
 		{
-			if (!(loadedAssembly == null))
+			if (loadedAssembly != null)
 			{
 				return;
 			}
@@ -67,10 +67,10 @@ namespace App
 			IsLanguageLocked = false;
 			// The stored setting is parsed as an AppLanguage name, so it must match one of that
 			// enum's members.
-			AppLanguage language = (AppLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(AppLanguage).TypeHandle), LanguageSource.GetLanguage(Settings.GetSettings()));
+			AppLanguage language = (AppLanguage)EnumParser.Parse(typeof(AppLanguage), LanguageSource.GetLanguage(Settings.GetSettings()));
 			string cultureName = GetCultureName(language);
 			culture = CultureFactory.Create(cultureName);
-			resourceManager = ResourceManagerFactory.Create(EmbeddedData.Lookup(74), ResourceBaseNameResolver.Resolve(TypeResolver.Resolve(typeof(MainForm2).TypeHandle)));
+			resourceManager = ResourceManagerFactory.Create(EmbeddedData.Lookup(74), TypeAssemblyReader.GetAssembly(typeof(MainForm2)));
 		}
 
 		public static bool IsLanguageLocked;
@@ -93,8 +93,7 @@ namespace App
 			// Docking is set up after InitializeComponent, which creates the designer fields it
 			// relies on.
 			this.InitializeDocking();
-			EventHandler handler = new EventHandler(this.OnLanguageChanged);
-			Localizer.LanguageChanged += handler;
+			Localizer.LanguageChanged += new EventHandler(this.OnLanguageChanged);
 		}
 
 		/// <summary>
@@ -379,11 +378,11 @@ namespace App
 	{
 		protected override void WndProc(ref Message m)
 		{
-			// For message id 4904, when TabAccessChecker refuses, the result is set to 1 and the
-			// base handler is skipped. Every other message goes to the base control.
+			// For message id 4904 (TCM_ADJUSTRECT) outside design mode, the result is set to 1 and
+			// the base handler is skipped. Every other message goes to the base control.
 			if (MessageReader.GetMessageId(ref m) == 4904)
 			{
-				if (!TabAccessChecker.IsAllowed(this))
+				if (!DesignModeChecker.IsInDesignMode(this))
 				{
 					MessageResponder.SetResult(ref m, MessageResultFactory.Create(1));
 					return;
@@ -664,15 +663,14 @@ namespace App
 			// InitializeControls runs after InitializeComponent, which creates the controls it
 			// adjusts.
 			this.InitializeControls();
-			GameLanguage language = (GameLanguage)EnumConverter.Parse(TypeResolver.Resolve(typeof(GameLanguage).TypeHandle), GameLanguageSource.GetLanguage(Settings.GetSettings()));
+			GameLanguage language = (GameLanguage)EnumParser.Parse(typeof(GameLanguage), GameLanguageSource.GetLanguage(Settings.GetSettings()));
 			// The path combines the data directory with the word list file name for the saved game
 			// language.
 			this.wordListPath = PathCombiner.Combine(DataDirectoryProvider.GetDataDirectory(), Localizer.GetWordListFileName(language));
 			// The list is read once here, and the field is readonly. Reacting to a later language
 			// change is left to OnLanguageChanged.
 			this.words = Localizer.ReadWordList(this.wordListPath);
-			EventHandler handler = new EventHandler(this.OnLanguageChanged);
-			Localizer.LanguageChanged += handler;
+			Localizer.LanguageChanged += new EventHandler(this.OnLanguageChanged);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -738,21 +736,21 @@ namespace App
 			this.InitializeComponent();
 			// The view fills the whole panel. The 929x612 size is only its starting size before
 			// docking resizes it.
-			DocumentView x = new DocumentView(gameState);
-			BorderStyler.SetBorderStyle(x, BorderStyle.FixedSingle);
-			DockStyler.SetDock(x, DockStyle.Fill);
-			LocationSetter.SetLocation(x, new Point(0, 0));
-			ControlTextSetter.SetName(x, EmbeddedData.Lookup(6371));
-			SizeSetter.SetSize(x, new Size(929, 612));
-			TabIndexSetter.SetTabIndex(x, 0);
-			ControlBinder.Bind(x, null);
-			this.view = x;
+			DocumentView view = new DocumentView(gameState);
+			BorderStyler.SetBorderStyle(view, BorderStyle.FixedSingle);
+			DockStyler.SetDock(view, DockStyle.Fill);
+			LocationSetter.SetLocation(view, new Point(0, 0));
+			ControlNameSetter.SetName(view, EmbeddedData.Lookup(6371));
+			SizeSetter.SetSize(view, new Size(929, 612));
+			TabIndexSetter.SetTabIndex(view, 0);
+			ControlBinder.Bind(view, null);
+			this.view = view;
 			// Handlers are attached and gameState stored before Initialize, so any view event
 			// raised during Initialize finds them in place.
 			this.view.AddSettingsReloadedHandler(new EventHandler(this.OnViewSettingsReloaded));
 			this.view.AddLanguageChangedHandler(new EventHandler(this.OnViewLanguageChanged));
 			this.view.AddTitleChangedHandler(new EventHandler(this.OnViewTitleChanged));
-			DockRegistrar.Add(DockManagerProvider.GetControls(this), this.view);
+			ControlAdder.Add(ControlCollectionReader.GetControls(this), this.view);
 			this.gameState = gameState;
 			this.view.Initialize();
 			TextSetter.SetText(this, Localizer.Translate(EmbeddedData.Lookup(6390)));

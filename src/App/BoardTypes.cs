@@ -110,19 +110,19 @@ namespace App
 			InitializeLabels();
 			progress = 0;
 			// These calls follow InitializeComponent, which creates the controls they receive.
-			DockRegistrar.Add(DockManagerProvider.GetControls(this), titleLabel);
-			DockRegistrar.Add(DockManagerProvider.GetControls(this), messageLabel);
-			DockRegistrar.Add(DockManagerProvider.GetControls(this), progressBar);
-			DockRegistrar.Add(DockManagerProvider.GetControls(this), cancelButton);
+			ControlAdder.Add(ControlCollectionReader.GetControls(this), titleLabel);
+			ControlAdder.Add(ControlCollectionReader.GetControls(this), messageLabel);
+			ControlAdder.Add(ControlCollectionReader.GetControls(this), progressBar);
+			ControlAdder.Add(ControlCollectionReader.GetControls(this), cancelButton);
 			LocationSetter.SetLocation(cancelButton, new Point(223, 1));
-			ButtonConfigurator.Configure(cancelButton);
+			ControlOrderer.BringToFront(cancelButton);
 			SetProgress(0);
 			// The left edge is where an item as wide as the picture would be centred; for example,
 			// panel 300 and picture 100 give 150 - 50 = 100. Top is half the height left beside
 			// the title plus half the picture height; for example, panel 120, title 20 and picture
 			// 40 give 50 + 20 = 70. Integer division drops odd halves.
-			int left = WidthReader.GetPanelWidth(this) / 2 - WidthReader.GetPanelWidth(pictureBox) / 2;
-			int top = (HeightReader.GetControlHeight(this) - HeightReader.GetControlHeight(titleLabel)) / 2 + HeightReader.GetControlHeight(pictureBox) / 2;
+			int left = WidthReader.GetWidth(this) / 2 - WidthReader.GetWidth(pictureBox) / 2;
+			int top = (HeightReader.GetHeight(this) - HeightReader.GetHeight(titleLabel)) / 2 + HeightReader.GetHeight(pictureBox) / 2;
 			LocationSetter.SetLocation(progressBar, new Point(left, top));
 			// The timer is started last, after progress and layout are set.
 			TimerStarter.Start(timer);
@@ -432,13 +432,12 @@ namespace App
 			HashtableWriter.AddEntry(labels, ScoreLevel.TripleLetter, Localizer.Translate(EmbeddedData.Lookup(41)));
 			HashtableWriter.AddEntry(labels, ScoreLevel.Star, EmbeddedData.Lookup(56));
 			levelLabels = labels;
-			// The board is parsed from the state argument; gameState is only stored on the last
-			// line.
-			cells = TextFilters.Parse<Hashtable>(state.PremiumSquares);
-			int unset;
+			// The premium squares come from the state argument; gameState is only stored on the
+			// last line.
+			cells = state.PremiumSquares;
 			// Star column and row both start at -1, below any non-negative cell index.
-			StarColumnWriter.Write(this, unset = -1);
-			StarRowWriter.Write(this, unset);
+			StarColumnWriter.Write(this, -1);
+			StarRowWriter.Write(this, -1);
 			gameState = state;
 		}
 

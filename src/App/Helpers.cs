@@ -48,14 +48,6 @@ namespace App
 		}
 	}
 
-	internal static class ButtonConfigurator
-	{
-		public static void Configure(Button button)
-		{
-			button.BringToFront();
-		}
-	}
-
 	internal static class CellColumnReader
 	{
 		public static int Read(ref TableLayoutPanelCellPosition position)
@@ -88,6 +80,14 @@ namespace App
 		}
 	}
 
+	internal static class ControlAdder
+	{
+		public static void Add(Control.ControlCollection controls, Control control)
+		{
+			controls.Add(control);
+		}
+	}
+
 	internal static class ControlBinder
 	{
 		public static void Bind(Control control, BindingContext context)
@@ -96,11 +96,27 @@ namespace App
 		}
 	}
 
-	internal static class ControlTextSetter
+	internal static class ControlCollectionReader
+	{
+		public static Control.ControlCollection GetControls(Control control)
+		{
+			return control.Controls;
+		}
+	}
+
+	internal static class ControlNameSetter
 	{
 		public static void SetName(Control control, string name)
 		{
 			control.Name = name;
+		}
+	}
+
+	internal static class ControlOrderer
+	{
+		public static void BringToFront(Control control)
+		{
+			control.BringToFront();
 		}
 	}
 
@@ -131,19 +147,11 @@ namespace App
 		}
 	}
 
-	internal static class DockManagerProvider
+	internal static class DesignModeChecker
 	{
-		public static Control.ControlCollection GetControls(Control control)
+		public static bool IsInDesignMode(Control control)
 		{
-			return control.Controls;
-		}
-	}
-
-	internal static class DockRegistrar
-	{
-		public static void Add(Control.ControlCollection controls, Control control)
-		{
-			controls.Add(control);
+			return control.Site != null && control.Site.DesignMode;
 		}
 	}
 
@@ -155,7 +163,7 @@ namespace App
 		}
 	}
 
-	internal static class EnumConverter
+	internal static class EnumParser
 	{
 		public static object Parse(Type type, string value)
 		{
@@ -197,7 +205,7 @@ namespace App
 
 	internal static class HeightReader
 	{
-		public static int GetControlHeight(Control control)
+		public static int GetHeight(Control control)
 		{
 			return control.Height;
 		}
@@ -332,14 +340,6 @@ namespace App
 		}
 	}
 
-	internal static class ResourceBaseNameResolver
-	{
-		public static Assembly Resolve(Type type)
-		{
-			return type.Assembly;
-		}
-	}
-
 	internal static class ResourceManagerFactory
 	{
 		public static ResourceManager Create(string baseName, Assembly assembly)
@@ -468,14 +468,6 @@ namespace App
 		}
 	}
 
-	internal static class TabAccessChecker
-	{
-		public static bool IsAllowed(Control control)
-		{
-			return control.Site != null && control.Site.DesignMode;
-		}
-	}
-
 	internal static class TabIndexSetter
 	{
 		public static void SetTabIndex(Control control, int index)
@@ -548,17 +540,17 @@ namespace App
 		}
 	}
 
-	internal static class TypeResolver
+	internal static class TypeAssemblyReader
 	{
-		public static Type Resolve(RuntimeTypeHandle handle)
+		public static Assembly GetAssembly(Type type)
 		{
-			return Type.GetTypeFromHandle(handle);
+			return type.Assembly;
 		}
 	}
 
 	internal static class WidthReader
 	{
-		public static int GetPanelWidth(Control control)
+		public static int GetWidth(Control control)
 		{
 			return control.Width;
 		}

@@ -21,15 +21,15 @@ namespace App
 			// column.
 			this.comparer = new ListViewItemComparer(1);
 			this.InitializeComponent();
-			int num = 0;
+			int total = 0;
 			foreach (CellInfo solution in solutions)
 			{
 				ListViewItem listViewItem = new ListViewItem(solution.GetWord());
 				// Row score is the word score plus ScoreSum. For example, 12 plus 5 shows 17.
-				int num2 = solution.GetScore() + solution.ScoreSum();
+				int score = solution.GetScore() + solution.ScoreSum();
 				// The total sums every row. Rows of 17 and 9 give 26, and an empty list leaves 0.
-				num += num2;
-				ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems.Add(num2.ToString());
+				total += score;
+				listViewItem.SubItems.Add(score.ToString());
 				// The CellInfo is kept on the row so it can be recovered from a selected item.
 				listViewItem.Tag = solution;
 				this.listView.Items.Add(listViewItem);
@@ -41,7 +41,7 @@ namespace App
 			this.listView.ListViewItemSorter = this.comparer;
 			this.listView.Sort();
 			TextFilters.Apply(this.listView);
-			this.statusLabelTotal.Text = num.ToString();
+			this.statusLabelTotal.Text = total.ToString();
 		}
 
 		protected override void Dispose(bool disposing)

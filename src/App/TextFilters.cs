@@ -36,11 +36,6 @@ namespace App
             }
         }
 
-        public static T Parse<T>(object value)
-        {
-            return (T)value;
-        }
-
         /// <summary>
         /// Sizes every column of the list to the wider of its contents and its header.
         /// </summary>
