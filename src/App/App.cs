@@ -116,49 +116,49 @@ namespace App
 
 		private MenuStrip menuStrip;
 
-		private ToolStripMenuItem menuItem1;
+		private ToolStripMenuItem fileMenuItem;
 
-		private ToolStripMenuItem menuItem2;
+		private ToolStripMenuItem newBoardMenuItem;
 
 		private ToolStripSeparator separator1;
 
-		private ToolStripMenuItem menuItem3;
+		private ToolStripMenuItem openBoardMenuItem;
 
-		private Timer timer1;
+		private Timer startTimer;
 
 		private Timer timer2;
 
-		private ToolStripMenuItem menuItem4;
+		private ToolStripMenuItem exitMenuItem;
 
-		private ToolStripMenuItem menuItem5;
+		private ToolStripMenuItem toolsMenuItem;
 
-		private ToolStripMenuItem menuItem6;
+		private ToolStripMenuItem wordListMenuItem;
 
-		private ToolStripMenuItem menuItem7;
+		private ToolStripMenuItem notesMenuItem;
 
 		private ToolStripSeparator separator2;
 
-		private ToolStripMenuItem menuItem8;
+		private ToolStripMenuItem optionsMenuItem;
 
-		private ToolStripMenuItem menuItem9;
+		private ToolStripMenuItem chooserMenuItem;
 
 		private OpenFileDialog openFileDialog;
 
-		private ToolStripMenuItem menuItem10;
+		private ToolStripMenuItem helpMenuItem;
 
-		private ToolStripMenuItem menuItem11;
+		private ToolStripMenuItem guideMenuItem;
 
 		private ToolStripSeparator separator3;
 
-		private ToolStripMenuItem menuItem12;
+		private ToolStripMenuItem aboutMenuItem;
 
-		private ToolStripMenuItem menuItem13;
+		private ToolStripMenuItem windowMenuItem;
 
 		private DockPanel dockPanel;
 
-		private ToolStripMenuItem menuItem14;
+		private ToolStripMenuItem closeBoardMenuItem;
 
-		private ToolStripMenuItem menuItem15;
+		private ToolStripMenuItem closeAllMenuItem;
 
 		private ToolTip toolTip;
 
@@ -208,9 +208,9 @@ namespace App
 
 		private Panel buttonPanel;
 
-		private Button button1;
+		private Button previousButton;
 
-		private Button button2;
+		private Button nextButton;
 
 		private ToolTip toolTip;
 
@@ -710,7 +710,7 @@ namespace App
 
 		private ContextMenuStrip contextMenuStrip;
 
-		private ToolStripMenuItem menuItem1;
+		private ToolStripMenuItem copyMenuItem;
 
 		private GroupBox groupBox1;
 
@@ -720,7 +720,7 @@ namespace App
 
 		private Panel panel2;
 
-		private ToolStripMenuItem menuItem2;
+		private ToolStripMenuItem meaningMenuItem;
 
 		private ToolStripSeparator separator1;
 

@@ -15,7 +15,7 @@ namespace App
 		{
 			this.components = new Container();
 			this.tlpColumnLetters = new TableLayoutPanel();
-			this.button1 = new Button();
+			this.btnSolve = new Button();
 			this.panel1 = new Panel();
 			this.txtTray1 = new TextBox();
 			this.txtTray2 = new TextBox();
@@ -25,13 +25,13 @@ namespace App
 			this.txtTray6 = new TextBox();
 			this.txtTray7 = new TextBox();
 			this.panel2 = new Panel();
-			this.button2 = new Button();
-			this.button3 = new Button();
-			this.button4 = new Button();
+			this.btnApply = new Button();
+			this.btnClearBoard = new Button();
+			this.btnSave = new Button();
 			this.openFileDialog = new OpenFileDialog();
 			this.saveFileDialog = new SaveFileDialog();
 			this.backgroundWorker1 = new BackgroundWorker();
-			this.button5 = new Button();
+			this.btnOpen = new Button();
 			this.textBox1 = new TextBox();
 			this.lstWords = new ListView();
 			this.columnHeader1 = new ColumnHeader();
@@ -47,7 +47,7 @@ namespace App
 			this.label2 = new Label();
 			this.contextMenuStrip3 = new ContextMenuStrip(this.components);
 			this.toolStripMenuItem2 = new ToolStripMenuItem();
-			this.button6 = new Button();
+			this.btnResults = new Button();
 			this.panel3 = new Panel();
 			this.panel4 = new Panel();
 			this.label3 = new Label();
@@ -61,7 +61,7 @@ namespace App
 			this.label7 = new Label();
 			this.listView1 = new ListView();
 			this.panel9 = new Panel();
-			this.button7 = new Button();
+			this.btnTitle = new Button();
 			this.backgroundWorker2 = new BackgroundWorker();
 			this.pictureBox1 = new PictureBox();
 			this.contextMenuStrip4 = new ContextMenuStrip(this.components);
@@ -78,9 +78,9 @@ namespace App
 			this.toolStripMenuItem9 = new ToolStripMenuItem();
 			this.panel10 = new Panel();
 			this.panel11 = new Panel();
-			this.button8 = new Button();
-			this.button9 = new Button();
-			this.button10 = new Button();
+			this.btnClearRack = new Button();
+			this.btnClearStar = new Button();
+			this.btnUndoPreview = new Button();
 			this.toolStripMenuItem10 = new ToolStripMenuItem();
 			this.toolStripSeparator2 = new ToolStripSeparator();
 			this.lblLanguage = new Label();
@@ -138,16 +138,16 @@ namespace App
 				tray[index].TextChanged += this.OnTrayTextChanged;
 				this.panel1.Controls.Add(tray[index]);
 			}
-			this.button1.Location = new Point(290, 4);
-			this.button1.Size = new Size(80, 28);
-			this.button1.Image = Images.wordfinder;
-			this.button1.ImageAlign = ContentAlignment.MiddleLeft;
-			this.button1.Click += this.OnSolveClick;
-			this.button8.Location = new Point(376, 4);
-			this.button8.Size = new Size(84, 28);
-			this.button8.Click += this.OnClearRackClick;
-			this.panel1.Controls.Add(this.button1);
-			this.panel1.Controls.Add(this.button8);
+			this.btnSolve.Location = new Point(290, 4);
+			this.btnSolve.Size = new Size(80, 28);
+			this.btnSolve.Image = Images.wordfinder;
+			this.btnSolve.ImageAlign = ContentAlignment.MiddleLeft;
+			this.btnSolve.Click += this.OnSolveClick;
+			this.btnClearRack.Location = new Point(376, 4);
+			this.btnClearRack.Size = new Size(84, 28);
+			this.btnClearRack.Click += this.OnClearRackClick;
+			this.panel1.Controls.Add(this.btnSolve);
+			this.panel1.Controls.Add(this.btnClearRack);
 			// panel3: the legend of the premium colours and the star.
 			this.panel3.Location = new Point(8, 504);
 			this.panel3.Size = new Size(460, 44);
@@ -189,21 +189,21 @@ namespace App
 			this.panel9.Padding = new Padding(0, 8, 8, 8);
 			this.panel10.Dock = DockStyle.Top;
 			this.panel10.Height = 64;
-			Button[] commands = { this.button2, this.button3, this.button4, this.button5, this.button6, this.button7, this.button9, this.button10 };
+			Button[] commands = { this.btnApply, this.btnClearBoard, this.btnSave, this.btnOpen, this.btnResults, this.btnTitle, this.btnClearStar, this.btnUndoPreview };
 			for (int index = 0; index < commands.Length; index++)
 			{
 				commands[index].Location = new Point(index % 4 * 110, index / 4 * 32);
 				commands[index].Size = new Size(106, 28);
 				this.panel10.Controls.Add(commands[index]);
 			}
-			this.button2.Click += this.OnApplyClick;
-			this.button3.Click += this.OnClearBoardClick;
-			this.button4.Click += this.OnSaveClick;
-			this.button5.Click += this.OnOpenClick;
-			this.button6.Click += this.OnResultsClick;
-			this.button7.Click += this.OnTitleClick;
-			this.button9.Click += this.OnClearStarClick;
-			this.button10.Click += this.OnUndoPreviewClick;
+			this.btnApply.Click += this.OnApplyClick;
+			this.btnClearBoard.Click += this.OnClearBoardClick;
+			this.btnSave.Click += this.OnSaveClick;
+			this.btnOpen.Click += this.OnOpenClick;
+			this.btnResults.Click += this.OnResultsClick;
+			this.btnTitle.Click += this.OnTitleClick;
+			this.btnClearStar.Click += this.OnClearStarClick;
+			this.btnUndoPreview.Click += this.OnUndoPreviewClick;
 			this.panel11.Dock = DockStyle.Top;
 			this.panel11.Height = 28;
 			this.label11.Location = new Point(0, 6);

@@ -298,7 +298,7 @@ namespace App
 		private TextBox txtCell223;
 		private TextBox txtCell224;
 		private TextBox txtCell225;
-		private Button button1;
+		private Button btnSolve;
 		private Panel panel1;
 		private TextBox txtTray1;
 		private TextBox txtTray2;
@@ -308,13 +308,13 @@ namespace App
 		private TextBox txtTray6;
 		private TextBox txtTray7;
 		private Panel panel2;
-		private Button button2;
-		private Button button3;
-		private Button button4;
+		private Button btnApply;
+		private Button btnClearBoard;
+		private Button btnSave;
 		private OpenFileDialog openFileDialog;
 		private SaveFileDialog saveFileDialog;
 		private BackgroundWorker backgroundWorker1;
-		private Button button5;
+		private Button btnOpen;
 		private TextBox textBox1;
 		private ListView lstWords;
 		private ColumnHeader columnHeader1;
@@ -327,7 +327,7 @@ namespace App
 		private Label label2;
 		private ContextMenuStrip contextMenuStrip3;
 		private ToolStripMenuItem toolStripMenuItem2;
-		private Button button6;
+		private Button btnResults;
 		private Panel panel3;
 		private Panel panel4;
 		private Label label3;
@@ -341,7 +341,7 @@ namespace App
 		private Label label7;
 		private ListView listView1;
 		private Panel panel9;
-		private Button button7;
+		private Button btnTitle;
 		private BackgroundWorker backgroundWorker2;
 		private PictureBox pictureBox1;
 		private ContextMenuStrip contextMenuStrip4;
@@ -361,9 +361,9 @@ namespace App
 		private ToolStripMenuItem toolStripMenuItem9;
 		private Panel panel10;
 		private Panel panel11;
-		private Button button8;
-		private Button button9;
-		private Button button10;
+		private Button btnClearRack;
+		private Button btnClearStar;
+		private Button btnUndoPreview;
 		private ToolStripMenuItem toolStripMenuItem10;
 		private ToolStripSeparator toolStripSeparator2;
 		private Label lblLanguage;
@@ -820,16 +820,16 @@ namespace App
 		/// </summary>
 		private void ApplyTexts()
 		{
-			this.button1.Text = Localizer.Translate("Solve");
-			this.button2.Text = Localizer.Translate("Apply");
-			this.button3.Text = Localizer.Translate("Clear board");
-			this.button4.Text = Localizer.Translate("Save...");
-			this.button5.Text = Localizer.Translate("Open...");
-			this.button6.Text = Localizer.Translate("Results");
-			this.button7.Text = Localizer.Translate("Title...");
-			this.button8.Text = Localizer.Translate("Clear rack");
-			this.button9.Text = Localizer.Translate("Clear star");
-			this.button10.Text = Localizer.Translate("Undo preview");
+			this.btnSolve.Text = Localizer.Translate("Solve");
+			this.btnApply.Text = Localizer.Translate("Apply");
+			this.btnClearBoard.Text = Localizer.Translate("Clear board");
+			this.btnSave.Text = Localizer.Translate("Save...");
+			this.btnOpen.Text = Localizer.Translate("Open...");
+			this.btnResults.Text = Localizer.Translate("Results");
+			this.btnTitle.Text = Localizer.Translate("Title...");
+			this.btnClearRack.Text = Localizer.Translate("Clear rack");
+			this.btnClearStar.Text = Localizer.Translate("Clear star");
+			this.btnUndoPreview.Text = Localizer.Translate("Undo preview");
 			this.columnHeader1.Text = Localizer.Translate("Word");
 			this.columnHeader2.Text = Localizer.Translate("Score");
 			this.columnHeader3.Text = Localizer.Translate("Letters");
@@ -846,16 +846,16 @@ namespace App
 			this.label10.Text = Localizer.Translate("Pattern:");
 			this.label11.Text = Localizer.Translate("Title:");
 			this.toolStripMenuItem1.Text = Localizer.Translate("Apply word");
-			this.toolStripMenuItem2.Text = this.button8.Text;
+			this.toolStripMenuItem2.Text = this.btnClearRack.Text;
 			this.toolStripMenuItem3.Text = Localizer.Translate("Set star here");
-			this.toolStripMenuItem4.Text = this.button9.Text;
-			this.toolStripMenuItem5.Text = this.button3.Text;
-			this.toolStripMenuItem6.Text = this.button7.Text;
+			this.toolStripMenuItem4.Text = this.btnClearStar.Text;
+			this.toolStripMenuItem5.Text = this.btnClearBoard.Text;
+			this.toolStripMenuItem6.Text = this.btnTitle.Text;
 			this.toolStripMenuItem7.Text = Localizer.Translate("Results window");
-			this.toolStripMenuItem8.Text = this.button1.Text;
-			this.toolStripMenuItem9.Text = this.button8.Text;
-			this.toolStripMenuItem10.Text = this.button4.Text;
-			this.toolStripMenuItem11.Text = this.button5.Text;
+			this.toolStripMenuItem8.Text = this.btnSolve.Text;
+			this.toolStripMenuItem9.Text = this.btnClearRack.Text;
+			this.toolStripMenuItem10.Text = this.btnSave.Text;
+			this.toolStripMenuItem11.Text = this.btnOpen.Text;
 		}
 
 		#endregion

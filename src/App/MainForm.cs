@@ -24,13 +24,13 @@ namespace App
 			{
 				this.comboBoxAppLanguage.Items.Add(item);
 			}
-			foreach (string item2 in Enum.GetNames(typeof(GameLanguage)))
+			foreach (string item in Enum.GetNames(typeof(GameLanguage)))
 			{
-				this.comboBoxGameLanguage.Items.Add(item2);
+				this.comboBoxGameLanguage.Items.Add(item);
 			}
-			foreach (string item3 in Enum.GetNames(typeof(GamePatterns)))
+			foreach (string item in Enum.GetNames(typeof(GamePatterns)))
 			{
-				this.comboBoxPattern.Items.Add(item3);
+				this.comboBoxPattern.Items.Add(item);
 			}
 			// Enum.Parse is case-sensitive here and throws ArgumentException when the saved
 			// setting is not a GameLanguage member name. That stops the form from being built.
@@ -248,7 +248,7 @@ namespace App
 
 		private ContextMenuStrip contextMenu;
 
-		private ToolStripMenuItem menuItem1;
+		private ToolStripMenuItem removeMenuItem;
 
 		private GroupBox groupBoxGameLanguage;
 
@@ -284,7 +284,7 @@ namespace App
 
 		private Label label8;
 
-		private ToolStripMenuItem menuItem2;
+		private ToolStripMenuItem copyMenuItem;
 
 		private ToolStripSeparator separator;
 	}

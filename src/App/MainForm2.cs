@@ -55,21 +55,21 @@ namespace App
 		private void ApplyTexts()
 		{
 			this.Text = Localizer.Translate("Word Board");
-			this.menuItem1.Text = Localizer.Translate("&File");
-			this.menuItem2.Text = Localizer.Translate("&New board");
-			this.menuItem3.Text = Localizer.Translate("&Open board...");
-			this.menuItem4.Text = Localizer.Translate("E&xit");
-			this.menuItem5.Text = Localizer.Translate("&Tools");
-			this.menuItem6.Text = Localizer.Translate("&Word list");
-			this.menuItem7.Text = Localizer.Translate("No&tes");
-			this.menuItem8.Text = Localizer.Translate("&Options...");
-			this.menuItem9.Text = Localizer.Translate("&Language and pattern...");
-			this.menuItem10.Text = Localizer.Translate("&Help");
-			this.menuItem11.Text = Localizer.Translate("&Guide");
-			this.menuItem12.Text = Localizer.Translate("&About");
-			this.menuItem13.Text = Localizer.Translate("&Window");
-			this.menuItem14.Text = Localizer.Translate("&Close board");
-			this.menuItem15.Text = Localizer.Translate("Close &all boards");
+			this.fileMenuItem.Text = Localizer.Translate("&File");
+			this.newBoardMenuItem.Text = Localizer.Translate("&New board");
+			this.openBoardMenuItem.Text = Localizer.Translate("&Open board...");
+			this.exitMenuItem.Text = Localizer.Translate("E&xit");
+			this.toolsMenuItem.Text = Localizer.Translate("&Tools");
+			this.wordListMenuItem.Text = Localizer.Translate("&Word list");
+			this.notesMenuItem.Text = Localizer.Translate("No&tes");
+			this.optionsMenuItem.Text = Localizer.Translate("&Options...");
+			this.chooserMenuItem.Text = Localizer.Translate("&Language and pattern...");
+			this.helpMenuItem.Text = Localizer.Translate("&Help");
+			this.guideMenuItem.Text = Localizer.Translate("&Guide");
+			this.aboutMenuItem.Text = Localizer.Translate("&About");
+			this.windowMenuItem.Text = Localizer.Translate("&Window");
+			this.closeBoardMenuItem.Text = Localizer.Translate("&Close board");
+			this.closeAllMenuItem.Text = Localizer.Translate("Close &all boards");
 		}
 
 		private void OnLanguageChanged(object sender, EventArgs e)
@@ -82,7 +82,7 @@ namespace App
 		/// </summary>
 		private void OnStartTimerTick(object sender, EventArgs e)
 		{
-			this.timer1.Stop();
+			this.startTimer.Stop();
 			if (Settings.Default.FirstTime)
 				this.OnChooserClick(sender, e);
 		}

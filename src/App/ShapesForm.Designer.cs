@@ -26,8 +26,8 @@ namespace App
 			this.shape8 = new ShapeControl.ShapeControl();
 			this.shape9 = new ShapeControl.ShapeControl();
 			this.buttonPanel = new Panel();
-			this.button1 = new Button();
-			this.button2 = new Button();
+			this.previousButton = new Button();
+			this.nextButton = new Button();
 			this.toolTip = new ToolTip(this.components);
 			this.tabControl.SuspendLayout();
 			this.buttonPanel.SuspendLayout();
@@ -165,35 +165,35 @@ namespace App
 			this.shape9.Size = new Size(280, 190);
 			this.shape9.Text = "That's all. Good luck with your game!";
 			// buttonPanel
-			this.buttonPanel.Controls.Add(this.button1);
-			this.buttonPanel.Controls.Add(this.button2);
+			this.buttonPanel.Controls.Add(this.previousButton);
+			this.buttonPanel.Controls.Add(this.nextButton);
 			this.buttonPanel.Dock = DockStyle.Bottom;
 			this.buttonPanel.Name = "buttonPanel";
 			this.buttonPanel.Size = new Size(484, 42);
 			this.buttonPanel.TabIndex = 1;
-			// button1
-			this.button1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.button1.Enabled = false;
-			this.button1.Image = Images.previous;
-			this.button1.Location = new Point(268, 9);
-			this.button1.Name = "button1";
-			this.button1.Size = new Size(100, 25);
-			this.button1.TabIndex = 0;
-			this.button1.Text = "< Previous";
-			this.button1.TextImageRelation = TextImageRelation.ImageBeforeText;
-			this.toolTip.SetToolTip(this.button1, "Previous page");
-			this.button1.Click += this.OnPreviousClick;
-			// button2
-			this.button2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.button2.Image = Images.next;
-			this.button2.Location = new Point(376, 9);
-			this.button2.Name = "button2";
-			this.button2.Size = new Size(100, 25);
-			this.button2.TabIndex = 1;
-			this.button2.Text = "Next >";
-			this.button2.TextImageRelation = TextImageRelation.TextBeforeImage;
-			this.toolTip.SetToolTip(this.button2, "Next page");
-			this.button2.Click += this.OnNextClick;
+			// previousButton
+			this.previousButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.previousButton.Enabled = false;
+			this.previousButton.Image = Images.previous;
+			this.previousButton.Location = new Point(268, 9);
+			this.previousButton.Name = "previousButton";
+			this.previousButton.Size = new Size(100, 25);
+			this.previousButton.TabIndex = 0;
+			this.previousButton.Text = "< Previous";
+			this.previousButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+			this.toolTip.SetToolTip(this.previousButton, "Previous page");
+			this.previousButton.Click += this.OnPreviousClick;
+			// nextButton
+			this.nextButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.nextButton.Image = Images.next;
+			this.nextButton.Location = new Point(376, 9);
+			this.nextButton.Name = "nextButton";
+			this.nextButton.Size = new Size(100, 25);
+			this.nextButton.TabIndex = 1;
+			this.nextButton.Text = "Next >";
+			this.nextButton.TextImageRelation = TextImageRelation.TextBeforeImage;
+			this.toolTip.SetToolTip(this.nextButton, "Next page");
+			this.nextButton.Click += this.OnNextClick;
 			// ShapesForm
 			this.ClientSize = new Size(484, 300);
 			this.Controls.Add(this.tabControl);

@@ -32,8 +32,8 @@ namespace App
 		/// </summary>
 		private void OnSelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.button1.Enabled = this.tabControl.SelectedIndex > 0;
-			this.button2.Enabled = this.tabControl.SelectedIndex < this.tabControl.TabCount - 1;
+			this.previousButton.Enabled = this.tabControl.SelectedIndex > 0;
+			this.nextButton.Enabled = this.tabControl.SelectedIndex < this.tabControl.TabCount - 1;
 		}
 	}
 }

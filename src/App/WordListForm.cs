@@ -29,8 +29,8 @@ namespace App
 			this.radioButton3.Text = Localizer.Translate("Contains");
 			this.radioButton4.Text = Localizer.Translate("Made of these letters");
 			this.button1.Text = Localizer.Translate("Search");
-			this.menuItem1.Text = Localizer.Translate("Copy");
-			this.menuItem2.Text = Localizer.Translate("Meaning");
+			this.copyMenuItem.Text = Localizer.Translate("Copy");
+			this.meaningMenuItem.Text = Localizer.Translate("Meaning");
 			this.label1.Text = Localizer.Translate("Found:");
 		}
 

@@ -14,23 +14,23 @@ namespace App
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			this.grpInitialLetters = new GroupBox();
+			this.grpGameLanguage = new GroupBox();
 			this.pbxFlag = new PictureBox();
 			this.cbxLanguage = new ComboBox();
 			this.grpBoardPatterns = new GroupBox();
-			this.lblColumnPattern = new Label();
+			this.lblPattern = new Label();
 			this.cbxPattern = new ComboBox();
 			this.pbxPattern = new PictureBox();
-			this.cbxOptions = new CheckBox();
+			this.chkShowAtStart = new CheckBox();
 			this.btnExit = new Button();
-			this.grpInitialLetters.SuspendLayout();
+			this.grpGameLanguage.SuspendLayout();
 			this.grpBoardPatterns.SuspendLayout();
 			this.SuspendLayout();
-			this.grpInitialLetters.Controls.AddRange(new Control[] { this.pbxFlag, this.cbxLanguage });
-			this.grpInitialLetters.Location = new Point(8, 8);
-			this.grpInitialLetters.Name = "grpInitialLetters";
-			this.grpInitialLetters.Size = new Size(344, 70);
-			this.grpInitialLetters.Text = "Game language";
+			this.grpGameLanguage.Controls.AddRange(new Control[] { this.pbxFlag, this.cbxLanguage });
+			this.grpGameLanguage.Location = new Point(8, 8);
+			this.grpGameLanguage.Name = "grpGameLanguage";
+			this.grpGameLanguage.Size = new Size(344, 70);
+			this.grpGameLanguage.Text = "Game language";
 			this.pbxFlag.BorderStyle = BorderStyle.FixedSingle;
 			this.pbxFlag.Location = new Point(12, 20);
 			this.pbxFlag.Name = "pbxFlag";
@@ -42,15 +42,15 @@ namespace App
 			this.cbxLanguage.Size = new Size(150, 21);
 			this.cbxLanguage.TabIndex = 0;
 			this.cbxLanguage.SelectedIndexChanged += new EventHandler(this.OnLanguageSelected);
-			this.grpBoardPatterns.Controls.AddRange(new Control[] { this.lblColumnPattern, this.cbxPattern, this.pbxPattern });
+			this.grpBoardPatterns.Controls.AddRange(new Control[] { this.lblPattern, this.cbxPattern, this.pbxPattern });
 			this.grpBoardPatterns.Location = new Point(8, 84);
 			this.grpBoardPatterns.Name = "grpBoardPatterns";
 			this.grpBoardPatterns.Size = new Size(344, 200);
 			this.grpBoardPatterns.Text = "Board pattern";
-			this.lblColumnPattern.AutoSize = true;
-			this.lblColumnPattern.Location = new Point(12, 24);
-			this.lblColumnPattern.Name = "lblColumnPattern";
-			this.lblColumnPattern.Text = "Pattern:";
+			this.lblPattern.AutoSize = true;
+			this.lblPattern.Location = new Point(12, 24);
+			this.lblPattern.Name = "lblPattern";
+			this.lblPattern.Text = "Pattern:";
 			this.cbxPattern.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cbxPattern.Location = new Point(90, 20);
 			this.cbxPattern.Name = "cbxPattern";
@@ -63,13 +63,13 @@ namespace App
 			this.pbxPattern.Size = new Size(320, 140);
 			this.pbxPattern.SizeMode = PictureBoxSizeMode.Zoom;
 			// The option mirrors the FirstTime setting and saves it when it changes.
-			this.cbxOptions.Checked = Settings.Default.FirstTime;
-			this.cbxOptions.Location = new Point(8, 296);
-			this.cbxOptions.Name = "cbxOptions";
-			this.cbxOptions.Size = new Size(200, 24);
-			this.cbxOptions.TabIndex = 2;
-			this.cbxOptions.Text = "Show this at start";
-			this.cbxOptions.CheckedChanged += new EventHandler(this.OnOptionsCheckedChanged);
+			this.chkShowAtStart.Checked = Settings.Default.FirstTime;
+			this.chkShowAtStart.Location = new Point(8, 296);
+			this.chkShowAtStart.Name = "chkShowAtStart";
+			this.chkShowAtStart.Size = new Size(200, 24);
+			this.chkShowAtStart.TabIndex = 2;
+			this.chkShowAtStart.Text = "Show this at start";
+			this.chkShowAtStart.CheckedChanged += new EventHandler(this.OnOptionsCheckedChanged);
 			this.btnExit.Location = new Point(277, 296);
 			this.btnExit.Name = "btnExit";
 			this.btnExit.Size = new Size(75, 23);
@@ -79,7 +79,7 @@ namespace App
 			this.AcceptButton = this.btnExit;
 			this.CancelButton = this.btnExit;
 			this.ClientSize = new Size(360, 330);
-			this.Controls.AddRange(new Control[] { this.grpInitialLetters, this.grpBoardPatterns, this.cbxOptions, this.btnExit });
+			this.Controls.AddRange(new Control[] { this.grpGameLanguage, this.grpBoardPatterns, this.chkShowAtStart, this.btnExit });
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -88,7 +88,7 @@ namespace App
 			this.Text = "Language and pattern";
 			this.grpBoardPatterns.ResumeLayout(false);
 			this.grpBoardPatterns.PerformLayout();
-			this.grpInitialLetters.ResumeLayout(false);
+			this.grpGameLanguage.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 	}

@@ -15,14 +15,14 @@ namespace App
 	{
 		// Control variables
 		private IContainer components;
-		private Label lblColumnPattern;
+		private Label lblPattern;
 		private PictureBox pbxFlag;
 		private ComboBox cbxLanguage;
-		private GroupBox grpInitialLetters;
+		private GroupBox grpGameLanguage;
 		private GroupBox grpBoardPatterns;
 		private ComboBox cbxPattern;
 		private PictureBox pbxPattern;
-		private CheckBox cbxOptions;
+		private CheckBox chkShowAtStart;
 		private Button btnExit;
 
 		/// <summary>
@@ -37,9 +37,9 @@ namespace App
 
             // Items follow Enum.GetNames order, so the indexes set below match only while
             // GameLanguage and GamePatterns values run 0, 1, 2… in declaration order.
-            foreach (string strDummy in Enum.GetNames(typeof(GameLanguage)))
+            foreach (string name in Enum.GetNames(typeof(GameLanguage)))
             {
-                this.cbxLanguage.Items.Add(strDummy);
+                this.cbxLanguage.Items.Add(name);
             }
 
 			foreach (string value in Enum.GetNames(typeof(GamePatterns)))
@@ -133,7 +133,7 @@ namespace App
 
 		private void OnOptionsCheckedChanged(object sender, EventArgs e)
 		{
-			Settings.Default.FirstTime = this.cbxOptions.Checked;
+			Settings.Default.FirstTime = this.chkShowAtStart.Checked;
 			Settings.Default.Save();
 		}
 
@@ -148,10 +148,10 @@ namespace App
 		private void OnLanguageChanged(object sender, EventArgs e)
 		{
 			this.Text = Localizer.Translate("Language and pattern");
-			this.grpInitialLetters.Text = Localizer.Translate("Game language");
+			this.grpGameLanguage.Text = Localizer.Translate("Game language");
 			this.grpBoardPatterns.Text = Localizer.Translate("Board pattern");
-			this.lblColumnPattern.Text = Localizer.Translate("Pattern:");
-			this.cbxOptions.Text = Localizer.Translate("Show this at start");
+			this.lblPattern.Text = Localizer.Translate("Pattern:");
+			this.chkShowAtStart.Text = Localizer.Translate("Show this at start");
 			this.btnExit.Text = Localizer.Translate("Close");
 		}
 	}

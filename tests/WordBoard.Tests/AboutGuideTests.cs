@@ -27,8 +27,8 @@ namespace WordBoard.Tests
 			{
 				form.Show();
 				TabControl tabs = Private.Get<TabControl>(form, "tabControl");
-				Button previous = Private.Get<Button>(form, "button1");
-				Button next = Private.Get<Button>(form, "button2");
+				Button previous = Private.Get<Button>(form, "previousButton");
+				Button next = Private.Get<Button>(form, "nextButton");
 				Assert.Equal(0, tabs.SelectedIndex);
 				Assert.False(previous.Enabled);
 				for (int i = 0; i < 6; i++)

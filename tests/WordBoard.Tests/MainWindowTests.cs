@@ -102,11 +102,11 @@ namespace WordBoard.Tests
 				Assert.Equal(Color.FromArgb(9, 8, 7), Private.Get<Panel>(view, "panel4").BackColor);
 				Assert.Contains("Evening", panel.Text);
 				view.Title = "Night";
-				Private.Get<ToolStripMenuItem>(main, "menuItem2").Text = "x";
-				Private.Get<Button>(view, "button1").Text = "x";
+				Private.Get<ToolStripMenuItem>(main, "newBoardMenuItem").Text = "x";
+				Private.Get<Button>(view, "btnSolve").Text = "x";
 				Localizer.ChangeLanguage();
-				Assert.Equal("&New board", Private.Get<ToolStripMenuItem>(main, "menuItem2").Text);
-				Assert.Equal("Solve", Private.Get<Button>(view, "button1").Text);
+				Assert.Equal("&New board", Private.Get<ToolStripMenuItem>(main, "newBoardMenuItem").Text);
+				Assert.Equal("Solve", Private.Get<Button>(view, "btnSolve").Text);
 				Assert.Contains("Night", panel.Text);
 				// Closed windows no longer follow the language.
 				panel.Close();
@@ -114,12 +114,12 @@ namespace WordBoard.Tests
 				chooser.Dispose();
 				WordListForm words = new WordListForm();
 				words.Dispose();
-				Private.Get<Button>(view, "button1").Text = "x";
+				Private.Get<Button>(view, "btnSolve").Text = "x";
 				chooser.Text = "x";
 				words.Text = "x";
 				Localizer.ChangeLanguage();
 				Assert.True(view.IsDisposed);
-				Assert.Equal("x", Private.Get<Button>(view, "button1").Text);
+				Assert.Equal("x", Private.Get<Button>(view, "btnSolve").Text);
 				Assert.Equal("x", chooser.Text);
 				Assert.Equal("x", words.Text);
 			}
