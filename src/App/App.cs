@@ -67,7 +67,7 @@ namespace App
 			IsLanguageLocked = false;
 			// The stored setting is parsed as an AppLanguage name, so it must match one of that
 			// enum's members.
-			AppLanguage language = (AppLanguage)EnumParser.Parse(typeof(AppLanguage), LanguageSource.GetLanguage(Settings.GetSettings()));
+			AppLanguage language = (AppLanguage)EnumParser.Parse(typeof(AppLanguage), AppLanguageSource.GetLanguage(Settings.GetSettings()));
 			string cultureName = GetCultureName(language);
 			culture = CultureFactory.Create(cultureName);
 			resourceManager = ResourceManagerFactory.Create(EmbeddedData.Lookup(74), TypeAssemblyReader.GetAssembly(typeof(MainForm2)));
@@ -278,7 +278,7 @@ namespace App
 			this.title = request.Title;
 			// The help resource is chosen per language. If it is absent the stream is null and the
 			// box stays empty apart from what FinishLoading does.
-			string name = PathCombiner.Combine(EmbeddedData.Lookup(4044), TextFilters.GetName(language));
+			string name = PathCombiner.Combine(EmbeddedData.Lookup(4044), TextFilters.GetMeaningsFileName(language));
 			Assembly executingAssembly = AssemblyLocator.GetExecutingAssembly();
 			Stream manifestResourceStream = ResourceStreamOpener.Open(executingAssembly, name);
 			if (manifestResourceStream != null)

@@ -29,7 +29,7 @@ namespace App
 
 		#region Private instance fields
 
-		// Gamming variables
+		// Game variables
 		private readonly ListViewItemComparer itemComparer = new ListViewItemComparer(1);
 		private readonly Object syncRoot = new Object();
 		private IGameState gameState;
@@ -54,7 +54,7 @@ namespace App
 		private bool running;
 		private bool isUpper;
 		private bool isAlone;
-		private List<CellInfo> foundLetters = new List<CellInfo>();
+		private List<CellInfo> solutions = new List<CellInfo>();
 		private string shuffleText = String.Empty;
 
 		private EventHandler settingsReloaded = null;
@@ -798,7 +798,7 @@ namespace App
 
 		private void ShowResults(List<CellInfo> found)
 		{
-			this.foundLetters = found;
+			this.solutions = found;
 			this.lstWords.BeginUpdate();
 			this.lstWords.Items.Clear();
 			foreach (CellInfo cell in found)
@@ -1056,7 +1056,7 @@ namespace App
 
 		private void OnResultsClick(object sender, EventArgs e)
 		{
-			new ResultsForm(this.foundLetters).Show(this);
+			new ResultsForm(this.solutions).Show(this);
 		}
 
 		private void OnSettingsSaving(object sender, CancelEventArgs e)
@@ -1064,7 +1064,7 @@ namespace App
 			this.InitializeCells();
 			if (this.settingsReloaded != null)
 				this.settingsReloaded(this, EventArgs.Empty);
-			if (Settings.Default.refreshAfterReload && this.foundLetters.Count > 0)
+			if (Settings.Default.refreshAfterReload && this.solutions.Count > 0)
 				this.OnSolveClick(sender, e);
 		}
 

@@ -16,6 +16,14 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace App
 {
+	internal static class AppLanguageSource
+	{
+		public static string GetLanguage(Settings settings)
+		{
+			return settings.AppLanguage;
+		}
+	}
+
 	internal static class AssemblyInfoReader
 	{
 		public static string GetName(Assembly assembly)
@@ -208,14 +216,6 @@ namespace App
 		public static int GetHeight(Control control)
 		{
 			return control.Height;
-		}
-	}
-
-	internal static class LanguageSource
-	{
-		public static string GetLanguage(Settings settings)
-		{
-			return settings.AppLanguage;
 		}
 	}
 

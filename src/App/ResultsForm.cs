@@ -40,7 +40,7 @@ namespace App
 			this.comparer.Order = SortOrder.Ascending;
 			this.listView.ListViewItemSorter = this.comparer;
 			this.listView.Sort();
-			TextFilters.Apply(this.listView);
+			TextFilters.SizeColumns(this.listView);
 			this.statusLabelTotal.Text = total.ToString();
 		}
 

@@ -15,7 +15,7 @@ namespace App
         /// <summary>
         /// The meanings file named by the [Label] of the game language.
         /// </summary>
-        public static string GetName(GameLanguage language)
+        public static string GetMeaningsFileName(GameLanguage language)
         {
             LabelAttribute label = (LabelAttribute)Attribute.GetCustomAttribute(typeof(GameLanguage).GetField(language.ToString()), typeof(LabelAttribute));
             return label.Label;
@@ -39,7 +39,7 @@ namespace App
         /// <summary>
         /// Sizes every column of the list to the wider of its contents and its header.
         /// </summary>
-        public static void Apply(ListView listView)
+        public static void SizeColumns(ListView listView)
         {
             foreach (ColumnHeader column in listView.Columns)
             {
