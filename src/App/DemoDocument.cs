@@ -4,12 +4,12 @@ using Scrabble.Bricks.Enums;
 namespace App
 {
     /// <summary>
-    /// Letter table of the game settings.
+    /// Premium squares of a board pattern.
     /// </summary>
     public sealed class DemoDocument : IGameSettings
     {
         /// <summary>
-        /// The hash table of letters as (letter , level).
+        /// The premium squares as (square, level).
         /// </summary>
         private readonly Hashtable dictionary;
 

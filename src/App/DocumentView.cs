@@ -313,13 +313,13 @@ namespace App
 		private Button btnSave;
 		private OpenFileDialog openFileDialog;
 		private SaveFileDialog saveFileDialog;
-		private BackgroundWorker backgroundWorker1;
+		private BackgroundWorker searchWorker;
 		private Button btnOpen;
-		private TextBox textBox1;
+		private TextBox txtTitle;
 		private ListView lstWords;
 		private ColumnHeader columnHeader1;
 		private ColumnHeader columnHeader2;
-		private Label label1;
+		private Label lblFoundCount;
 		private ToolTip toolTips;
 		private ContextMenuStrip contextMenuStrip1;
 		private ToolStripMenuItem toolStripMenuItem1;
@@ -339,7 +339,7 @@ namespace App
 		private Label label6;
 		private Panel panel8;
 		private Label label7;
-		private ListView listView1;
+		private ListView lstLetterValues;
 		private Panel panel9;
 		private Button btnTitle;
 		private BackgroundWorker backgroundWorker2;
@@ -536,9 +536,9 @@ namespace App
 		/// </summary>
 		private void InitializeWordList()
 		{
-			this.listView1.Items.Clear();
+			this.lstLetterValues.Items.Clear();
 			foreach (char letter in this.gameState.GetAlphabet())
-				this.listView1.Items.Add(letter + " = " + this.gameState.GetLetterValue(letter));
+				this.lstLetterValues.Items.Add(letter + " = " + this.gameState.GetLetterValue(letter));
 		}
 
 		private void PaintCell(int col, int row, bool preview)
@@ -666,7 +666,7 @@ namespace App
 			for (int index = 0; index < grid.myLetters.Length && index < tray.Length; index++)
 				tray[index].Text = grid.myLetters[index].ToString();
 			this.Title = grid.title;
-			this.textBox1.Text = grid.title;
+			this.txtTitle.Text = grid.title;
 			this.boardLayout.StarColumn = grid.starColumn;
 			this.boardLayout.StarRow = grid.starRow;
 			this.InitializeCells();
@@ -812,7 +812,7 @@ namespace App
 				this.lstWords.Items.Add(item);
 			}
 			this.lstWords.EndUpdate();
-			this.label1.Text = found.Count == 0 ? Localizer.Translate("No words found") : String.Format(Localizer.Translate("{0} words found"), found.Count);
+			this.lblFoundCount.Text = found.Count == 0 ? Localizer.Translate("No words found") : String.Format(Localizer.Translate("{0} words found"), found.Count);
 		}
 
 		/// <summary>
@@ -926,7 +926,7 @@ namespace App
 		private void OnTitleAccepted(object sender, EventArgs e)
 		{
 			this.Title = ((TextEntryForm)sender).EntryText;
-			this.textBox1.Text = this.Title;
+			this.txtTitle.Text = this.Title;
 			if (this.titleChanged != null)
 				this.titleChanged(this, EventArgs.Empty);
 		}
@@ -946,7 +946,7 @@ namespace App
 
 		private void OnSolveClick(object sender, EventArgs e)
 		{
-			if (this.backgroundWorker1.IsBusy)
+			if (this.searchWorker.IsBusy)
 				return;
 			this.EndPreview();
 			// Reads the board's own word list again: another language's board or the options may
@@ -959,18 +959,18 @@ namespace App
 			this.loadingPanel.Completed += this.OnSearchCancelled;
 			this.Controls.Add(this.loadingPanel);
 			this.loadingPanel.BringToFront();
-			this.backgroundWorker1.RunWorkerAsync(new object[] { this.boardLetters.Clone(), this.GetRackLetters() });
+			this.searchWorker.RunWorkerAsync(new object[] { this.boardLetters.Clone(), this.GetRackLetters() });
 		}
 
 		private void OnSearchCancelled(object sender, EventArgs e)
 		{
-			this.backgroundWorker1.CancelAsync();
+			this.searchWorker.CancelAsync();
 		}
 
 		private void OnSearchWork(object sender, DoWorkEventArgs e)
 		{
 			object[] input = (object[])e.Argument;
-			e.Result = this.FindWords((char[,])input[0], (string)input[1], this.backgroundWorker1);
+			e.Result = this.FindWords((char[,])input[0], (string)input[1], this.searchWorker);
 		}
 
 		private void OnSearchProgress(object sender, ProgressChangedEventArgs e)

@@ -104,7 +104,7 @@ namespace WordBoard.Tests
 			});
 			Private.Click(view, "OnTitleClick");
 			Assert.Equal("Sunday game", view.Title);
-			Assert.Equal("Sunday game", Private.Get<TextBox>(view, "textBox1").Text);
+			Assert.Equal("Sunday game", Private.Get<TextBox>(view, "txtTitle").Text);
 			Assert.Contains("Sunday game", panel.Text);
 		}
 

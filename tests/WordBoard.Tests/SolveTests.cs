@@ -42,7 +42,7 @@ namespace WordBoard.Tests
 			List<string> words = Private.Get<IGameState>(view, "gameState").Words;
 			List<ListViewItem> rows = Solve(view);
 			Assert.NotEmpty(rows);
-			Assert.Equal(rows.Count + " words found", Private.Get<Label>(view, "label1").Text);
+			Assert.Equal(rows.Count + " words found", Private.Get<Label>(view, "lblFoundCount").Text);
 			foreach (ListViewItem row in rows)
 			{
 				CellInfo cell = (CellInfo)row.Tag;
@@ -58,7 +58,7 @@ namespace WordBoard.Tests
 			Assert.Equal(((CellInfo)bonus.Tag).GetScore() + 50, int.Parse(bonus.SubItems[1].Text));
 			Private.Click(view, "OnClearRackClick");
 			Assert.Empty(Solve(view));
-			Assert.Equal("No words found", Private.Get<Label>(view, "label1").Text);
+			Assert.Equal("No words found", Private.Get<Label>(view, "lblFoundCount").Text);
 		}
 
 		[Fact]
