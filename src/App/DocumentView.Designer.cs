@@ -14,7 +14,7 @@ namespace App
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			this.tlpColumnLetters = new TableLayoutPanel();
+			this.tlpBoard = new TableLayoutPanel();
 			this.btnSolve = new Button();
 			this.panel1 = new Panel();
 			this.txtTray1 = new TextBox();
@@ -92,15 +92,15 @@ namespace App
 			this.label11 = new Label();
 			this.cbxPatterns = new ComboBox();
 			this.SuspendLayout();
-			// tlpColumnLetters: 15 columns and rows of 30 pixels, one cell each.
-			this.tlpColumnLetters.ColumnCount = 15;
-			this.tlpColumnLetters.RowCount = 15;
-			this.tlpColumnLetters.Location = new Point(8, 8);
-			this.tlpColumnLetters.Size = new Size(460, 450);
+			// tlpBoard: 15 columns and rows of 30 pixels, one cell each.
+			this.tlpBoard.ColumnCount = 15;
+			this.tlpBoard.RowCount = 15;
+			this.tlpBoard.Location = new Point(8, 8);
+			this.tlpBoard.Size = new Size(460, 450);
 			for (int index = 0; index < 15; index++)
 			{
-				this.tlpColumnLetters.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30f));
-				this.tlpColumnLetters.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
+				this.tlpBoard.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30f));
+				this.tlpBoard.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f));
 			}
 			Font cellFont = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold);
 			for (int index = 0; index < 225; index++)
@@ -116,7 +116,7 @@ namespace App
 				cell.ContextMenuStrip = this.contextMenuStrip4;
 				cell.TextChanged += this.OnCellTextChanged;
 				typeof(DocumentView).GetField(cell.Name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, cell);
-				this.tlpColumnLetters.Controls.Add(cell, index % 15, index / 15);
+				this.tlpBoard.Controls.Add(cell, index % 15, index / 15);
 			}
 			// panel1: the rack.
 			this.panel1.Location = new Point(8, 464);
@@ -246,7 +246,7 @@ namespace App
 			// panel2 holds the parts of the board on the left.
 			this.panel2.Dock = DockStyle.Left;
 			this.panel2.Width = 476;
-			this.panel2.Controls.AddRange(new Control[] { this.tlpColumnLetters, this.panel1, this.panel3, this.panel12 });
+			this.panel2.Controls.AddRange(new Control[] { this.tlpBoard, this.panel1, this.panel3, this.panel12 });
 			// Context menus
 			this.contextMenuStrip1.Items.Add(this.toolStripMenuItem1);
 			this.toolStripMenuItem1.Click += this.OnApplyClick;

@@ -68,7 +68,7 @@ namespace App
 		#region Controls
 
 		private IContainer components;
-		private TableLayoutPanel tlpColumnLetters;
+		private TableLayoutPanel tlpBoard;
 		/// <summary>
 		/// txtCell001 to txtCell225 make 225 boxes, the same count as the 15×15 squares of the
 		/// board arrays.
@@ -451,7 +451,7 @@ namespace App
 			this.ResetBoardLetters();
 			// Index 14 is the last of 15 columns. Whether 40 means pixels or percent depends on
 			// that column's SizeType.
-			this.tlpColumnLetters.ColumnStyles[14].Width = 40f;
+			this.tlpBoard.ColumnStyles[14].Width = 40f;
 			this.InitializeCells();
 			// The sorter is attached before InitializeWordList fills the list, so added rows
 			// follow the comparer's order. Setting it also sorts any rows already present.
@@ -509,7 +509,7 @@ namespace App
 		/// </summary>
 		private void ResetBoardLetters()
 		{
-			foreach (Control cell in this.tlpColumnLetters.Controls)
+			foreach (Control cell in this.tlpBoard.Controls)
 				cell.Text = String.Empty;
 			foreach (TextBox tray in this.GetTray())
 				tray.Text = String.Empty;
@@ -543,7 +543,7 @@ namespace App
 
 		private void PaintCell(int col, int row, bool preview)
 		{
-			Control cell = this.tlpColumnLetters.GetControlFromPosition(col, row);
+			Control cell = this.tlpBoard.GetControlFromPosition(col, row);
 			object level = this.boardLayout.GetLevel(col, row);
 			cell.ForeColor = Settings.Default.cellForeColor;
 			this.toolTips.SetToolTip(cell, level == null ? null : this.boardLayout.GetLabel((ScoreLevel)level));
@@ -618,7 +618,7 @@ namespace App
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
 				{
-					this.tlpColumnLetters.GetControlFromPosition(col, row).Text = board[row, col] == '_' ? String.Empty : board[row, col].ToString();
+					this.tlpBoard.GetControlFromPosition(col, row).Text = board[row, col] == '_' ? String.Empty : board[row, col].ToString();
 					this.PaintCell(col, row, false);
 				}
 		}
@@ -661,7 +661,7 @@ namespace App
 			for (int row = 0; row < 15; row++)
 				for (int col = 0; col < 15; col++)
 					if (grid.board[row, col] != '_')
-						this.tlpColumnLetters.GetControlFromPosition(col, row).Text = grid.board[row, col].ToString();
+						this.tlpBoard.GetControlFromPosition(col, row).Text = grid.board[row, col].ToString();
 			TextBox[] tray = this.GetTray();
 			for (int index = 0; index < grid.myLetters.Length && index < tray.Length; index++)
 				tray[index].Text = grid.myLetters[index].ToString();
@@ -867,7 +867,7 @@ namespace App
 			TextBox box = (TextBox)sender;
 			if (!this.KeepLetter(box))
 				return;
-			TableLayoutPanelCellPosition position = this.tlpColumnLetters.GetPositionFromControl(box);
+			TableLayoutPanelCellPosition position = this.tlpBoard.GetPositionFromControl(box);
 			this.boardLetters[position.Row, position.Column] = box.Text.Length == 0 ? '_' : box.Text[0];
 			this.PaintCell(position.Column, position.Row, false);
 		}
@@ -882,7 +882,7 @@ namespace App
 			Control cell = this.contextMenuStrip4.SourceControl;
 			if (cell == null)
 				return;
-			TableLayoutPanelCellPosition position = this.tlpColumnLetters.GetPositionFromControl(cell);
+			TableLayoutPanelCellPosition position = this.tlpBoard.GetPositionFromControl(cell);
 			this.boardLayout.StarColumn = position.Column;
 			this.boardLayout.StarRow = position.Row;
 			this.InitializeCells();
@@ -1015,7 +1015,7 @@ namespace App
 				int row = cell.Position.Row + (cell.Kind == PatternKind.Special ? index : 0);
 				if (this.boardBeforePreview[row, col] != '_')
 					continue;
-				this.tlpColumnLetters.GetControlFromPosition(col, row).Text = word[index].ToString();
+				this.tlpBoard.GetControlFromPosition(col, row).Text = word[index].ToString();
 				this.PaintCell(col, row, true);
 			}
 		}

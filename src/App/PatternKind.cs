@@ -1,5 +1,8 @@
 namespace App
 {
+    /// <summary>
+    /// The direction of a placement: Standard runs across, Special runs down.
+    /// </summary>
     public enum PatternKind
     {
         Standard = 0,

@@ -77,7 +77,7 @@ namespace WordBoard.Tests
 
 		public static TextBox Cell(DocumentView view, int col, int row)
 		{
-			return (TextBox)Get<TableLayoutPanel>(view, "tlpColumnLetters").GetControlFromPosition(col, row);
+			return (TextBox)Get<TableLayoutPanel>(view, "tlpBoard").GetControlFromPosition(col, row);
 		}
 	}
 }

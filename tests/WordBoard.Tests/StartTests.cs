@@ -27,7 +27,7 @@ namespace WordBoard.Tests
 				Assert.Equal(GameLanguage.En, state.Language);
 				Assert.Equal(GamePatterns.Standart, state.Pattern);
 				Assert.Equal(new PatternValueTable().GetPremiumSquares().Count, state.PremiumSquares.Count);
-				Assert.Equal(225, Private.Get<TableLayoutPanel>(Private.Get<DocumentView>(panel, "view"), "tlpColumnLetters").Controls.Count);
+				Assert.Equal(225, Private.Get<TableLayoutPanel>(Private.Get<DocumentView>(panel, "view"), "tlpBoard").Controls.Count);
 			}
 		}
 	}
